@@ -1,0 +1,36 @@
+using Privobex.Data;
+using System.Data;
+using Tables = Privobex.BuildMaster.Data.Tables;
+
+namespace Privobex.BuildMaster.Data.StoredProcedures
+{
+    /// <summary>
+    /// Represents a wrapper for the ConfigurationFiles_UpdateConfigurationFileInstance stored procedure definition.
+    /// </summary>
+    public class ConfigurationFiles_UpdateConfigurationFileInstance : WrappedStoredProcedure<StandardDataFactory>
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ConfigurationFiles_UpdateConfigurationFileInstance"/> class.
+        /// </summary>
+        public ConfigurationFiles_UpdateConfigurationFileInstance(int? ConfigurationFile_Id, string Instance_Name, int? Environment_Id, string Active_Indicator, string Template_Instance_Name, string TransformType_Code)
+        {
+            this.AddParam("@ConfigurationFile_Id", DbType.Int32, 0, ParameterDirection.Input, ConfigurationFile_Id);
+            this.AddParam("@Instance_Name", DbType.AnsiString, 100, ParameterDirection.Input, Instance_Name);
+            this.AddParam("@Environment_Id", DbType.Int32, 0, ParameterDirection.Input, Environment_Id);
+            // Active flag and transform type are single fixed-length characters.
+            this.AddParam("@Active_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, Active_Indicator);
+            this.AddParam("@Template_Instance_Name", DbType.AnsiString, 100, ParameterDirection.Input, Template_Instance_Name);
+            this.AddParam("@TransformType_Code", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, TransformType_Code);
+        }
+
+        /// <summary>
+        /// Executes the stored procedure.
+        /// </summary>
+        public void Execute()
+        {
+            // No result is read back from this update.
+            this.ExecuteNonQuery();
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Data;
+using Privobex.Data;
+
+namespace Privobex.BuildMaster.Data.StoredProcedures
+{
+    /// <summary>
+    /// Takes the current user and the user's groups as a comma-separated string.
+    /// </summary>
+    public class Executions_GetManualActionsInProgressForUser : WrappedStoredProcedure<StandardDataFactory>
+    {
+        public Executions_GetManualActionsInProgressForUser(string Current_User_Name, string Current_User_Groups_Csv)
+        {
+            this.AddParam("@Current_User_Name", DbType.AnsiString, 255, ParameterDirection.Input, Current_User_Name);
+            this.AddParam("@Current_User_Groups_Csv", DbType.AnsiString, -1, ParameterDirection.Input, Current_User_Groups_Csv);
+        }
+
+        /// <summary>
+        /// This runs as a non-query, so any rows the procedure selects are discarded.
+        /// </summary>
+        public void Execute()
+        {
+            ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Privobex.Data;
+using Privobex.BuildMaster.Data;
+using Privobex.BuildMaster.Data.Tables;
+
+namespace Privobex.BuildMaster.Data.StoredProcedures
+{
+    /// <summary>
+    /// Lists the builds whose logs the given policy would purge, typed the same as in
+    /// GetBuildsToPurge.
+    /// </summary>
+    public class RetentionPolicies_GetBuildsWithLogsToPurge : WrappedStoredProcedure<StandardDataFactory>
+    {
+        public RetentionPolicies_GetBuildsWithLogsToPurge(Int32? RetentionPolicy_Id)
+        {
+            base.AddParam("@RetentionPolicy_Id", DbType.Int32, 0, ParameterDirection.Input, RetentionPolicy_Id);
+        }
+
+        public IEnumerable<Builds_Extended> Execute()
+        {
+            return this.ExecuteDataTable().AsStrongTyped<Builds_Extended>();
+        }
+
+        public IEnumerable<Builds_Extended> Enumerate()
+        {
+            return this.ExecuteDataReader<Builds_Extended>();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+
+using Privobex.Data;
+using Privobex.Reflection;
+
+namespace Privobex.BuildMaster.Data.StoredProcedures
+{
+    public class SortableBuildNumber : WrappedStoredProcedure<StandardDataFactory>
+    {
+        /// <summary>
+        /// Same parameters and 10-character limit as IsBuildNumberValid.
+        /// </summary>
+        public SortableBuildNumber( int? Application_Id, String Build_Number )
+        {
+            this.AddParam( "@Application_Id", DbType.Int32, 0, ParameterDirection.Input, Application_Id );
+            this.AddParam( "@Build_Number", DbType.AnsiString, 10, ParameterDirection.Input, Build_Number );
+        }
+
+        public void Execute()
+        {
+            base.ExecuteNonQuery();
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Privobex.BuildMaster.Extensibility
+{
+    /// <summary>
+    /// Callbacks run before and after variable replacement, letting an implementation save and
+    /// restore state around expansion.
+    /// </summary>
+    [Privobex.Documentation.Undisclosed]
+    public interface IPreprocessPersistence
+    {
+        void BeforeVariablesReplaced();
+        void AfterVariablesReplaced();
+    }
+}

@@ -1,0 +1,13 @@
+using Privobex.ExecutionEngine;
+namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+{
+    public abstract class ScalarVariableFunction : VariableFunction
+    {
+        /// <summary>
+        /// A null result from the scalar evaluation becomes an empty string rather than a null
+        /// value.
+        /// </summary>
+        public sealed override RuntimeValue Evaluate(IGenericBuildMasterContext context) => this.EvaluateScalar(context)?.ToString() ?? string.Empty;
+        protected abstract object EvaluateScalar(IGenericBuildMasterContext context);
+    }
+}

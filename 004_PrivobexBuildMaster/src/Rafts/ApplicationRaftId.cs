@@ -1,0 +1,9 @@
+namespace Privobex.BuildMaster.Rafts
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class ApplicationRaftId
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Privobex.BuildMaster.Web
+{
+    public abstract class ProxiedException : Exception
+    {
+        protected ProxiedException()
+        { 
+        }
+
+        public abstract string OriginalExceptionType { get; }
+    }
+}
