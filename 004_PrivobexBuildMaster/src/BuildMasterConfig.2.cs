@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Privobex.BuildMaster.Data;
-using Privobex.Extensibility.SecureResources;
 using Privobex.Serialization;
 using Privobex.IO;
 using Privobex.BuildMaster.Extensibility;

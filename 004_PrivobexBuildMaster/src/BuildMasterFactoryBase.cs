@@ -1,8 +1,6 @@
 using System.Collections.Concurrent;
 
 using Privobex.BuildMaster.Diagnostics;
-using Privobex.BuildMaster.Extensibility.Actions;
-using Privobex.BuildMaster.Extensibility.Providers;
 using Privobex.Factories;
 using Privobex.Serialization;
 using Privobex.BuildMaster.Data;

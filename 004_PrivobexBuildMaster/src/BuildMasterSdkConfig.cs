@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Web.Security;
 using Privobex.Configuration;
 using Privobex.Extensibility.RaftRepositories;
@@ -69,7 +69,7 @@ namespace Privobex.BuildMaster
             }
             public override RaftRepository CreateRaftRepository(string raftName, OpenRaftOptions options)
             {
-                return Factory.CreateRaft(raftName, options);
+                return Factory.CreateRaft(new Rafts.RaftId(raftName));
             }
             public override UserDirectory CreateUserDirectory(int userDirectoryId)
             {
@@ -137,7 +137,7 @@ namespace Privobex.BuildMaster
             }
             public override Task CreateArtifactAsync(int applicationId, string releaseNumber, string buildNumber, int? deployableId, int? executionId, string artifactName, System.IO.Stream artifactData, bool overwrite)
             {
-                return Artifacts.Artifact.CreateArtifactAsync(applicationId, releaseNumber, buildNumber, deployableId, executionId, artifactName, artifactData, overwrite);
+                return Artifacts.Artifact.CreateArtifactAsync(DB.Builds_GetBuild(applicationId, releaseNumber, buildNumber).Build_Id, deployableId, executionId, artifactName, artifactData, overwrite);
             }
         }
     }

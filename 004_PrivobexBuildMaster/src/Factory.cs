@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility.RaftRepositories;
 using Privobex.Extensibility.RaftRepositories;
 using Privobex.Extensibility.UserDirectories;

@@ -74,6 +74,16 @@ namespace Privobex.Ssh
         public int SshErrorCode { get; }
 
         /// <summary>
+        /// Throws when a native session or channel handle is missing.
+        /// </summary>
+        /// <param name="handle">libssh2 handle to check.</param>
+        internal static void CheckConnectedOrOpen(IntPtr handle)
+        {
+            if (handle == IntPtr.Zero)
+                throw new SshException("The SSH session is not connected or open.");
+        }
+
+        /// <summary>
         /// Sets the SerializationInfo object with the file name, class name, error code, and additional exception information.
         /// </summary>
         /// <param name="info">The object that holds the serialized object data.</param>

@@ -124,5 +124,13 @@ namespace Privobex
 
             return new Type[0];
         }
+
+        /// <summary>
+        /// Returns the value stored under the key, or the default of the value type when the key is absent.
+        /// </summary>
+        public static TValue GetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key)
+        {
+            return dictionary.TryGetValue(key, out var value) ? value : default(TValue);
+        }
     }
 }

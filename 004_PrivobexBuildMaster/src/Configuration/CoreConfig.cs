@@ -29,6 +29,11 @@ namespace Privobex.BuildMaster.Configuration
 
         public static string DbConnectionString => SharedConfig.ConnectionString;
 
+        /// <summary>
+        /// Returns the type name of the factory of type t, from the setting Core.[t.Name]Type.
+        /// </summary>
+        public static string GetFactoryTypeName(Type t) => ConfigurationManager.AppSettings["Core." + t.Name + "Type"];
+
         private static bool IsWebApp => getIsWebApp.Value;
 
         private static bool DetermineIfWebApp()

@@ -423,20 +423,6 @@ namespace Privobex.BuildMaster.Data
                 return this.ExecuteTableAsync<Tables.BuildTestResults_TestGroupResults>("BuildTestResults_GetTestGroupResultsForApplication", queryParams);
             }
 
-            /// <summary>
-            /// Reads the test group results for every execution of one build; the rows have the
-            /// same shape as those for a single execution.
-            /// </summary>
-            public IEnumerable<Tables.BuildTestResults_TestGroupResults> BuildTestResults_GetTestGroupResultsForBuild(int? Build_Id)
-            {
-                var queryParams = new[]
-                {
-                    new GenericDbParameter("@Build_Id", DbType.Int32, 0, ParameterDirection.Input, (object)Build_Id),
-                };
-
-                return this.EnumerateTable<Tables.BuildTestResults_TestGroupResults>("BuildTestResults_GetTestGroupResultsForBuild", queryParams);
-            }
-
         } // end of partial 'Context' class
     } // end of partial 'DB' class
 } // end of Privobex.BuildMaster.Data namespace

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Models;
 using Privobex.Data;
 
 namespace Privobex.BuildMaster.Data
@@ -15,7 +14,7 @@ namespace Privobex.BuildMaster.Data
         /// Holds one method per stored procedure. The keepConnection choice is handed to the base
         /// context, and the static wrappers always pass false.
         /// </summary>
-        public sealed class Context : BuildMasterDatabaseContext
+        public sealed partial class Context : BuildMasterDatabaseContext
         {
             public Context()
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Models;
 using Privobex.Data;
 
 namespace Privobex.BuildMaster.Data

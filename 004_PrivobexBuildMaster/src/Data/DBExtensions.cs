@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using Privobex.BuildMaster.Data.DB.Outputs;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.DB.Outputs;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data
 {

@@ -2,8 +2,6 @@ namespace Privobex.BuildMaster.Data
 {
 	using System;
     using Privobex.BuildMaster;
-    using Privobex.BuildMaster.Data.SqlClient;
-	using DB = Privobex.BuildMaster.Data.SqlClient.SqlDatabaseConnection;
 	using Privobex.Data;
 
     public static partial class Tables

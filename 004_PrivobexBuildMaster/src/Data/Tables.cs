@@ -1,14 +1,9 @@
-using Privobex.Agents;
 using Privobex.BuildMaster.Extensibility;
-using Privobex.BuildMaster.Extensibility.Data;
-using Privobex.BuildMaster.Pipelines;
 using Privobex.BuildMaster.Web;
 using Privobex.Data;
 using Privobex.Extensibility.VariableFunctions;
 using Privobex.Web;
 using Privobex.Web.Handlers;
-
-using DB = Privobex.BuildMaster.Data.SqlClient.SqlDatabaseConnection;
 
 
 namespace Privobex.BuildMaster.Data

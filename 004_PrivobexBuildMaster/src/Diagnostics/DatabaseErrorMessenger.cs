@@ -35,7 +35,7 @@ namespace Privobex.BuildMaster.Diagnostics
         /// <remarks>
         /// This property returns the constructor-specified log level or the default if not available.
         /// </remarks>
-        public MessageLevel MinimumLevelToLog => minimumLevelToLog ?? BuildMasterConfig.Diagnostics.MinimumLogLevel;
+        public MessageLevel MinimumLevelToLog => minimumLevelToLog ?? (MessageLevel)BuildMasterConfig.Diagnostics.MinimumLogLevel;
 
         void IMessenger.Message(IMessage message)
         {
@@ -47,14 +47,14 @@ namespace Privobex.BuildMaster.Diagnostics
                 var context = message.ContextData as IBuildMasterLogContext;
 
                 DB.LogMessages_AddMessage(
-                    Message: message.Message,
-                    MessageLevel_Code: (int)message.Level,
-                    Category: message.Category,
-                    Details: !string.IsNullOrEmpty(message.Details) ? Encoding.UTF8.GetBytes(message.Details) : null,
+                    Message_Text: message.Message,
+                    Message_Level: (int)message.Level,
+                    Category_Name: message.Category,
+                    Details_Bytes: !string.IsNullOrEmpty(message.Details) ? Encoding.UTF8.GetBytes(message.Details) : null,
                     Application_Id: context?.ApplicationId,
-                    Event_Id: context?.EventListenerId,
+                    EventListener_Id: context?.EventListenerId,
                     Server_Id: context?.ServerId,
-                    DisplayHeaderNotification: context?.DisplayHeaderNotification ?? false
+                    ShowNotification_Indicator: context?.DisplayHeaderNotification ?? false
                 );
             }
             catch

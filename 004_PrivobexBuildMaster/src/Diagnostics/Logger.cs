@@ -117,22 +117,18 @@ namespace Privobex.BuildMaster.Diagnostics
         {
             #region IMessenger Members
 
-            void IMessenger.Message(MessageLevels messageLevel, string messageOrFormat, params object[] args)
+            void IMessenger.Message(MessageLevels messageLevel, string messageOrFormat, object[] args)
             {
                 if ((int)messageLevel < (int)MessageLevels.Warning)
                     return;
 
                 var sqlMessage = (args == null) ? messageOrFormat : String.Format(messageOrFormat, args);
 
-                StoredProcs.LogMessages_AddMessage(
-                    Guid.NewGuid(),
-                    DateTime.Now,
-                    (int)messageLevel,
-                    1,
+                DB.LogMessages_AddMessage(
                     sqlMessage,
-                    Environment.StackTrace,
-                    null
-                ).ExecuteNonQuery();
+                    (int)messageLevel,
+                    Details_Bytes: System.Text.Encoding.UTF8.GetBytes(Environment.StackTrace)
+                );
             }
 
             #endregion
@@ -142,7 +138,7 @@ namespace Privobex.BuildMaster.Diagnostics
         {
             #region IMessenger Members
 
-            void IMessenger.Message(MessageLevels messageLevel, string messageOrFormat, params object[] args)
+            void IMessenger.Message(MessageLevels messageLevel, string messageOrFormat, object[] args)
             {
                 var originalColor = Console.ForegroundColor;
                 Console.ForegroundColor = Util.Decode<ConsoleColor>(messageLevel,

@@ -1,6 +1,6 @@
 using System.IO;
 
-namespace Privobex.BuildMaster.Documentation
+namespace Privobex.Documentation
 {
     /// <summary>
     /// A description fragment that can be rendered in two forms. Implementations should write the

@@ -1,6 +1,6 @@
 using System;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.Licensing;
 using Privobex.Web;
 using System.Web.Caching;

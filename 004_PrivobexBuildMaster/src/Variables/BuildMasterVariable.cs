@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Domains;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Domains;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility;
 using Privobex.Data;
 using Privobex.ExecutionEngine;
@@ -70,7 +70,7 @@ namespace Privobex.BuildMaster.Variables
             this.Value = GetProcessedValue(this.UnprocessedValue, type);
             this.Scope = BuildMasterVariableScope.Package;
         }
-        public BuildMasterVariable(Variables variable)
+        public BuildMasterVariable(Tables.Variables variable)
         {
             if (variable == null)
                 throw new ArgumentNullException("variable");
@@ -169,15 +169,15 @@ namespace Privobex.BuildMaster.Variables
                 }
 
                 var variables = data.Variables_GetVariablesAccessibleFromScope(
-                    environmentId: context.EnvironmentId,
-                    serverRoleId: context.ServerRoleId,
-                    serverId: context.ServerId,
-                    applicationGroupId: context.ApplicationGroupId,
-                    applicationId: context.ApplicationId,
-                    deployableId: context.DeployableId,
-                    variableName: variableName,
-                    expandRolesAndEnvironments: (YNIndicator?)expandRolesAndEnvironments,
-                    includeSystemVariables: (YNIndicator?)includeSystemVariables);
+                    Environment_Id: context.EnvironmentId,
+                    ServerRole_Id: context.ServerRoleId,
+                    Server_Id: context.ServerId,
+                    ApplicationGroup_Id: context.ApplicationGroupId,
+                    Application_Id: context.ApplicationId,
+                    Deployable_Id: context.DeployableId,
+                    Variable_Name: variableName,
+                    ExpandRolesAndEnvironments_Indicator: (YNIndicator?)expandRolesAndEnvironments,
+                    IncludeSystemVariables_Indicator: (YNIndicator?)includeSystemVariables);
 
                 foreach (var variable in variables)
                     yield return new BuildMasterVariable(variable);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Variables
 {
@@ -22,9 +22,8 @@ namespace Privobex.BuildMaster.Variables
         /// </summary>
         public EnvironmentTree()
         {
-            // Only environments assigned to the current user are loaded.
             this.environments = new Data.DB.Context(false)
-                .Environments_GetEnvironments(assignedToCurrentUserOnly: true)
+                .Environments_GetEnvironments()
                 .ToSortedList(e => e.Environment_Id);
         }
 

@@ -12,12 +12,12 @@ namespace Privobex.BuildMaster.Web
     [AttributeUsage(AttributeTargets.Property, Inherited = true, AllowMultiple = false)]
     public sealed class FieldEditModeAttribute : Attribute
     {
-        public FieldEditModeAttribute(FieldEditMode fieldEditMode)
+        public FieldEditModeAttribute(ActionFieldEditMode fieldEditMode)
         {
             this.EditMode = fieldEditMode;
         }
 
-        public FieldEditMode EditMode { get; }
+        public ActionFieldEditMode EditMode { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]

@@ -13,7 +13,7 @@ namespace Privobex.BuildMaster.Web
             this.Label = label;
             // Single-line is the default because attribute usage can only set named properties
             // after construction; an explicit EditMode setting overrides this value.
-            this.EditMode = FieldEditMode.Singleline;
+            this.EditMode = ActionFieldEditMode.Singleline;
         }
 
         /// <summary>
@@ -22,6 +22,6 @@ namespace Privobex.BuildMaster.Web
         public string Label { get; private set; }
         public string HelpText { get; set; }
         public bool Required { get; set; }
-        public FieldEditMode EditMode { get; set; }
+        public ActionFieldEditMode EditMode { get; set; }
     }
 }

@@ -1,12 +1,12 @@
 using System.Configuration;
 using Privobex.BuildMaster.Agents;
-using Privobex.BuildMaster.Configuration.Sources;
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Security;
+using Privobex.Configuration.Sources;
 
 namespace Privobex.BuildMaster.ConsoleUtilities.Configuration
 {
-    internal class EmbeddedConfigSource : IBuildMasterConfigSource
+    internal class EmbeddedConfigSource : IConfigSource
     {
         /// <summary>
         /// An app setting named "scope.key" wins; only empty or missing Core values fall back to

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Privobex.IO;
 
 namespace Privobex.Agents.Hosting
 {

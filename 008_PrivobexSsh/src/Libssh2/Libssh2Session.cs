@@ -115,24 +115,27 @@ namespace Privobex.Ssh.Libssh2
                     try
                     {
                         int read, read2;
-                        var outputDecoder = new LineDecoder(buffer);
-                        var errorDecoder = new LineDecoder(buffer);
+                        var outputDecoder = new LineDecoder(outputDataReceived, Encoding.UTF8);
+                        var errorDecoder = new LineDecoder(errorDataReceived, Encoding.UTF8);
 
                         do
                         {
                             read = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 0, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
                             if (read > 0 && outputDataReceived != null)
                             {
-                                outputDecoder.Read(read, outputDataReceived);
+                                outputDecoder.Write(buffer, read);
                             }
 
                             read2 = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 1, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
                             if (read2 > 0 && errorDataReceived != null)
                             {
-                                errorDecoder.Read(read2, errorDataReceived);
+                                errorDecoder.Write(buffer, read2);
                             }
                         }
                         while (read > 0 || read2 > 0);
+
+                        outputDecoder.Flush();
+                        errorDecoder.Flush();
                     }
                     finally
                     {
@@ -157,14 +160,14 @@ namespace Privobex.Ssh.Libssh2
         {
             using (var marshaledUserName = new MarshaledString(credentials.UserName))
             {
-                var marshaledPassword = Marshal.StringToHGlobalAnsi(credentials.Password);
+                var marshaledPassword = Marshal.SecureStringToGlobalAllocAnsi(credentials.Password);
                 try
                 {
                     await this.InvokeAsync(() => NativeMethods.libssh2_userauth_password_ex(this.session, marshaledUserName.Pointer, marshaledUserName.Length, marshaledPassword, (uint)credentials.Password.Length, IntPtr.Zero), cancellationToken).ConfigureAwait(false);
                 }
                 finally
                 {
-                    Marshal.FreeHGlobal(marshaledPassword);
+                    Marshal.ZeroFreeGlobalAllocAnsi(marshaledPassword);
                 }
             }
         }
@@ -174,11 +177,10 @@ namespace Privobex.Ssh.Libssh2
             using (var userName2 = new MarshaledString(credentials.UserName))
             {
                 GCHandle? privateKeyHandle = null;
-                var passphraseHandle = Marshal.StringToHGlobalAnsi(credentials.Passphrase);
+                var passphraseHandle = credentials.Passphrase != null ? Marshal.SecureStringToGlobalAllocAnsi(credentials.Passphrase) : IntPtr.Zero;
                 try
                 {
-                    var privateKeyBytes = Encoding.UTF8.GetBytes(credentials.PrivateKey);
-                    privateKeyHandle = GCHandle.Alloc(privateKeyBytes, GCHandleType.Pinned);
+                    privateKeyHandle = GCHandle.Alloc(credentials.PrivateKey, GCHandleType.Pinned);
                     await this.InvokeAsync(
                         () => NativeMethods.libssh2_userauth_publickey_frommemory(
                             session: this.session,
@@ -198,7 +200,8 @@ namespace Privobex.Ssh.Libssh2
                     if (privateKeyHandle.HasValue)
                         privateKeyHandle.Value.Free();
 
-                    Marshal.FreeHGlobal(passphraseHandle);
+                    if (passphraseHandle != IntPtr.Zero)
+                        Marshal.ZeroFreeGlobalAllocAnsi(passphraseHandle);
                 }
             }
         }

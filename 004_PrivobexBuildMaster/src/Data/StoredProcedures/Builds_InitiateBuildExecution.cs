@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Privobex.Data;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using System.Data;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures

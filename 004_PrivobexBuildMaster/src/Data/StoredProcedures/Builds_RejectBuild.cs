@@ -1,7 +1,7 @@
 using System;
 using Privobex.Data;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using System.Data;
 using System.Data.SqlClient;
 

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that inserts or updates one dashboard gadget. Gadget_Id and
     /// Display_Sequence are sent in and read back after execution.
     /// </summary>
-    public class Dashboards_CreateOrUpdateGadget : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_CreateOrUpdateGadget : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_CreateOrUpdateGadget( System.Nullable<int> Gadget_Id,  System.Nullable<int> Dashboard_Id,  System.Nullable<int> Dashboard_Zone,  System.Nullable<int> Display_Sequence,  string DashboardGadget_Name,  string DashboardGadget_Description,  string DashboardGadget_Configuration)

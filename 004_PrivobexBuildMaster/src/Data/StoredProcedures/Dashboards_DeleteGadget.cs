@@ -8,7 +8,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// <summary>
     /// Wraps the stored procedure that deletes one gadget by id. Nothing is returned.
     /// </summary>
-    public class Dashboards_DeleteGadget : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_DeleteGadget : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_DeleteGadget( System.Nullable<int> Gadget_Id)

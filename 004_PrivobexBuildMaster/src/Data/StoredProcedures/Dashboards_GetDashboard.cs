@@ -3,14 +3,14 @@ using System.Linq;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
     /// Wraps the stored procedure that fetches one dashboard for an application and scope code.
     /// </summary>
-    public class Dashboards_GetDashboard : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_GetDashboard : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_GetDashboard( System.Nullable<int> Application_Id,  string DashboardScope_Code)

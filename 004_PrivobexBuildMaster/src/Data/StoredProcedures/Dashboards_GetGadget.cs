@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the gadget lookup stored procedure. It runs as a non-query, so no rows are returned to
     /// the caller.
     /// </summary>
-    public class Dashboards_GetGadget : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_GetGadget : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_GetGadget( System.Nullable<int> Gadget_Id)

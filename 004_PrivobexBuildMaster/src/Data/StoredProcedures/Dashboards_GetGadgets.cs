@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
     /// Wraps the stored procedure that lists a dashboard's gadgets.
     /// </summary>
-    public class Dashboards_GetGadgets : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_GetGadgets : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_GetGadgets( System.Nullable<int> Dashboard_Id)

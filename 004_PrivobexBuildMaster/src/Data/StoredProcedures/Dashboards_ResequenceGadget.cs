@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that moves one gadget to a new display sequence. The procedure
     /// itself decides how the other gadgets shift.
     /// </summary>
-    public class Dashboards_ResequenceGadget : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Dashboards_ResequenceGadget : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Dashboards_ResequenceGadget( System.Nullable<int> Gadget_Id,  System.Nullable<int> New_Display_Sequence)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that adds a database change-script provider for an application
     /// and environment. Nothing is returned.
     /// </summary>
-    public class DatabaseChangeScripts_AddDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_AddDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_AddDatabaseProvider( System.Nullable<int> Provider_Id,  System.Nullable<int> Application_Id,  System.Nullable<int> Environment_Id)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that creates a change script. The new script's id comes back
     /// through Script_Id.
     /// </summary>
-    public class DatabaseChangeScripts_CreateNewChangeScript : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_CreateNewChangeScript : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_CreateNewChangeScript( System.Nullable<int> Application_Id,  string Release_Number,  System.Nullable<int> Deployable_Id,  string Script_Name,  string Script_Text,  string Active_Indicator,  System.Nullable<int> Script_Id)

@@ -8,7 +8,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// <summary>
     /// Wraps the stored procedure that deletes one change-script provider by id.
     /// </summary>
-    public class DatabaseChangeScripts_DeleteDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_DeleteDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_DeleteDatabaseProvider( System.Nullable<int> Provider_Id)

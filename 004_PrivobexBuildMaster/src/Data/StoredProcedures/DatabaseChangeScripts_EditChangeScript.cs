@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that edits a change script's metadata. Script text is not among
     /// its parameters, so this call cannot change it.
     /// </summary>
-    public class DatabaseChangeScripts_EditChangeScript : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_EditChangeScript : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_EditChangeScript( System.Nullable<int> Application_Id,  System.Nullable<int> Script_Id,  string Release_Number,  System.Nullable<int> Deployable_Id,  string Script_Name,  string Active_Indicator)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
@@ -11,7 +11,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that lists change scripts, filtered by release and an
     /// include-inactive flag.
     /// </summary>
-    public class DatabaseChangeScripts_GetChangeScripts : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_GetChangeScripts : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_GetChangeScripts( System.Nullable<int> Application_Id,  string Release_Number,  string IncludeInactive_Indicator,  System.Nullable<int> DatabaseChangeScript_Count)

@@ -3,14 +3,14 @@ using System.Linq;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
     /// Wraps the stored procedure that fetches one script execution log entry.
     /// </summary>
-    public class DatabaseChangeScripts_GetDatabaseChangeScriptExecution : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_GetDatabaseChangeScriptExecution : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_GetDatabaseChangeScriptExecution( System.Nullable<int> ScriptExecution_Id)

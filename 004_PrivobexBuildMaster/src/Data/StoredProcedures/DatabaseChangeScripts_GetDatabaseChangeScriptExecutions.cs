@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
@@ -11,7 +11,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that lists script execution log entries. Several optional filters
     /// are passed straight to the procedure.
     /// </summary>
-    public class DatabaseChangeScripts_GetDatabaseChangeScriptExecutions : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_GetDatabaseChangeScriptExecutions : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_GetDatabaseChangeScriptExecutions( System.Nullable<int> Script_Id,  System.Nullable<int> Application_Id,  string IncludeInactive_Indicator,  string Release_Number,  string Success_Indicator,  System.Nullable<int> RowsToReturn_Count,  System.Nullable<int> Environment_Id)

@@ -3,14 +3,14 @@ using System.Linq;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
     /// Wraps the stored procedure that fetches one change-script provider by id.
     /// </summary>
-    public class DatabaseChangeScripts_GetDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_GetDatabaseProvider : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_GetDatabaseProvider( System.Nullable<int> Provider_Id)

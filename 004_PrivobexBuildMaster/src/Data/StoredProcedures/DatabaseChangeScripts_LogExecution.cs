@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that records one execution of a change script. The id of the log
     /// entry comes back through ScriptExecution_Id.
     /// </summary>
-    public class DatabaseChangeScripts_LogExecution : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class DatabaseChangeScripts_LogExecution : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public DatabaseChangeScripts_LogExecution( System.Nullable<int> Script_Id,  string Success_Indicator,  string Log_Text,  System.Nullable<int> Execution_Id,  System.Nullable<int> Provider_Id,  System.Nullable<int> ScriptExecution_Id)

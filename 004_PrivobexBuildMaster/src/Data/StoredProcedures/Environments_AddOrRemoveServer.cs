@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that adds a server to an environment or removes it.
     /// AddOrRemove_Code chooses which.
     /// </summary>
-    public class Environments_AddOrRemoveServer : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_AddOrRemoveServer : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_AddOrRemoveServer( System.Nullable<int> Server_Id,  System.Nullable<int> Environment_Id,  string AddOrRemove_Code)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that adds a server to a server group or removes it.
     /// AddOrRemove_Code chooses which.
     /// </summary>
-    public class Environments_AddOrRemoveServerFromGroup : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_AddOrRemoveServerFromGroup : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_AddOrRemoveServerFromGroup( System.Nullable<int> Server_Id,  System.Nullable<int> ServerGroup_Server_Id,  string AddOrRemove_Code)

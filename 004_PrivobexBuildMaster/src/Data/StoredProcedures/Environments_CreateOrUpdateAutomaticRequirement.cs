@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that creates or updates an automatic promotion requirement for an
     /// environment.
     /// </summary>
-    public class Environments_CreateOrUpdateAutomaticRequirement : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_CreateOrUpdateAutomaticRequirement : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_CreateOrUpdateAutomaticRequirement( System.Nullable<int> Environment_Id,  string Requirement_Description,  string Requirement_Configuration,  System.Nullable<int> Requirement_Sequence)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that creates or updates an environment. The resulting id comes
     /// back through Environment_Id.
     /// </summary>
-    public class Environments_CreateOrUpdateEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_CreateOrUpdateEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_CreateOrUpdateEnvironment( System.Nullable<int> Environment_Id,  string Environment_Name)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that creates or updates a manual promotion requirement, tied to a
     /// named principal.
     /// </summary>
-    public class Environments_CreateOrUpdateManualRequirement : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_CreateOrUpdateManualRequirement : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_CreateOrUpdateManualRequirement( System.Nullable<int> Environment_Id,  string Principal_Name,  string RequirementType_Code,  string Requirement_Description,  System.Nullable<int> RequiredInGroup_Count,  System.Nullable<int> Requirement_Sequence)

@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that creates or updates a server. It also takes its environment
     /// and group memberships as CSV lists.
     /// </summary>
-    public class Environments_CreateOrUpdateServer : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_CreateOrUpdateServer : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_CreateOrUpdateServer( System.Nullable<int> Server_Id,  string Server_Name,  string ServerType_Code,  string Agent_Configuration,  string Active_Indicator,  string EnvironmentIds_Csv,  string ServerIdsInGroup_Csv,  string LogServerErrors_Indicator)

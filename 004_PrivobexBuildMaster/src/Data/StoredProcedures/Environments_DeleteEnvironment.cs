@@ -8,7 +8,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// <summary>
     /// Wraps the stored procedure that deletes one environment by id.
     /// </summary>
-    public class Environments_DeleteEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_DeleteEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_DeleteEnvironment( System.Nullable<int> Environment_Id)

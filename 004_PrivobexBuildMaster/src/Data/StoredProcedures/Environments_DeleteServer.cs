@@ -8,7 +8,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// <summary>
     /// Wraps the stored procedure that deletes one server by id.
     /// </summary>
-    public class Environments_DeleteServer : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_DeleteServer : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_DeleteServer( System.Nullable<int> Server_Id)

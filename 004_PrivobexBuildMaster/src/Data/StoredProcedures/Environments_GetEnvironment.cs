@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
@@ -11,7 +11,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
     /// Wraps the stored procedure that returns an environment together with its servers and
     /// promotion requirements, as three result sets.
     /// </summary>
-    public class Environments_GetEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_GetEnvironment : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_GetEnvironment( System.Nullable<int> Environment_Id)

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 using Privobex.Serialization;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
     /// Wraps the stored procedure that lists environments for an application.
     /// </summary>
-    public class Environments_GetEnvironments : Privobex.Data.WrappedStoredProcedure<Privobex.Data.StandardDataFactory>
+    public class Environments_GetEnvironments : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
 
         public Environments_GetEnvironments( System.Nullable<int> Application_Id)

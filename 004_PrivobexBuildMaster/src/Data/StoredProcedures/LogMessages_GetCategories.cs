@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Privobex.Data;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {

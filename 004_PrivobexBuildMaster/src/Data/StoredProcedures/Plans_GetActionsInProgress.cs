@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.Data;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data;
 using Privobex.Data;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {

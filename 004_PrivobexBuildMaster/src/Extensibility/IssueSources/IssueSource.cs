@@ -7,7 +7,7 @@ using Privobex.BuildMaster.Extensibility.IssueTrackerConnections;
 using Privobex.Documentation;
 using Privobex.Serialization;
 
-namespace Privobex.BuildMaster.Extensibility.IssueSources
+namespace Privobex.Extensibility.IssueSources
 {
     /// <summary>
     /// Represents a source of issues.

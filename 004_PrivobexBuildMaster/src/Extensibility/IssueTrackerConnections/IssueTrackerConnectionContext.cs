@@ -82,6 +82,8 @@ namespace Privobex.BuildMaster.Extensibility.IssueTrackerConnections
 
         int? IGenericBuildMasterContext.ServerRoleId => null;
 
+        int? IVariableFunctionContext.ServerRoleId => null;
+
         int? IGenericBuildMasterContext.PromotionId => null;
 
         int? IVariableFunctionContext.ProjectId => null;

@@ -1,7 +1,7 @@
 using System;
 using Privobex.BuildMaster.Extensibility.Suggestions;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     [AttributeUsage(AttributeTargets.Class, Inherited = true, AllowMultiple = false)]
     public sealed class ExtensionConfigurationVariableAttribute : Attribute

@@ -1,6 +1,6 @@
 using System;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Because AllowMultiple is false, a class can declare at most one legacy alias.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Specifies the display Name and Summary for type properties at design-time; metadata is used for script

@@ -1,5 +1,5 @@
 using Privobex.ExecutionEngine;
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     public abstract class ScalarVariableFunction : VariableFunction
     {
@@ -7,7 +7,7 @@ namespace Privobex.BuildMaster.Extensibility.VariableFunctions
         /// A null result from the scalar evaluation becomes an empty string rather than a null
         /// value.
         /// </summary>
-        public sealed override RuntimeValue Evaluate(IGenericBuildMasterContext context) => this.EvaluateScalar(context)?.ToString() ?? string.Empty;
-        protected abstract object EvaluateScalar(IGenericBuildMasterContext context);
+        public sealed override RuntimeValue Evaluate(IVariableFunctionContext context) => this.EvaluateScalar(context)?.ToString() ?? string.Empty;
+        protected abstract object EvaluateScalar(IVariableFunctionContext context);
     }
 }

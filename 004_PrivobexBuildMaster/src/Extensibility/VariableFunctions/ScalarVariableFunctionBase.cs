@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Kept so older extensions still compile; hidden from editors to steer new code to the base

@@ -1,6 +1,6 @@
 using Privobex.ExecutionEngine;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Functions that ponentially return a single value to the execution engine.
@@ -12,6 +12,6 @@ namespace Privobex.BuildMaster.Extensibility.VariableFunctions
         /// </summary>
         /// <param name="context">Context information about where the variable was invoked.</param>
         /// <returns>Result of the function.</returns>
-        public abstract RuntimeValue Evaluate(IGenericBuildMasterContext context);
+        public abstract RuntimeValue Evaluate(IVariableFunctionContext context);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     [Serializable]
     public class VariableFunctionArgumentMissingException : VariableFunctionArgumentException

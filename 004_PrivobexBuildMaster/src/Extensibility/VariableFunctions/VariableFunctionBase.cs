@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Base class for variable functions that ponentially return a single value to the execution engine.

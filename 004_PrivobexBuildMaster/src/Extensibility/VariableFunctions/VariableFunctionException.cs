@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Base type for errors raised while evaluating a variable function; the argument exceptions

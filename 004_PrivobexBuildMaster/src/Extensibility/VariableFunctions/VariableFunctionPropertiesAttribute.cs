@@ -1,6 +1,6 @@
 using System;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Identifies properties to be used as arguments and specifies scope for variable functions.

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Privobex.ExecutionEngine;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Maps positional script arguments onto a function's properties marked with

@@ -1,6 +1,6 @@
 using System;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Indicates that this function can accept a variable number of arguments.

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Privobex.ExecutionEngine;
 
-namespace Privobex.BuildMaster.Extensibility.VariableFunctions
+namespace Privobex.Extensibility.VariableFunctions
 {
     /// <summary>
     /// Functions that ponentially return multiple values to the execution engine.
@@ -14,14 +14,14 @@ namespace Privobex.BuildMaster.Extensibility.VariableFunctions
         /// </summary>
         /// <param name="context">Context information about where the variable was invoked.</param>
         /// <returns>A collection of the return values.</returns>
-        protected abstract IEnumerable EvaluateVector(IGenericBuildMasterContext context);
+        protected abstract IEnumerable EvaluateVector(IVariableFunctionContext context);
 
         /// <summary>
         /// Invokes the variable function.
         /// </summary>
         /// <param name="context">Context information about where the variable was invoked.</param>
         /// <returns>A collection of the return values.</returns>
-        public sealed override RuntimeValue Evaluate(IGenericBuildMasterContext context) => new RuntimeValue(Wrap(this.EvaluateVector(context) ?? new RuntimeValue[0]));
+        public sealed override RuntimeValue Evaluate(IVariableFunctionContext context) => new RuntimeValue(Wrap(this.EvaluateVector(context) ?? new RuntimeValue[0]));
 
         /// <summary>
         /// Converts each item to a RuntimeValue: nested sequences become nested vectors, and null

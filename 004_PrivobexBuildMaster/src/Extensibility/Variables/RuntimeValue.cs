@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Privobex.BuildMaster.Extensibility.Variables
+namespace Privobex.ExecutionEngine
 {
     /// <summary>
-    /// Holds either a string scalar or a sequence of RuntimeValue. Booleans are stored as
-    /// "True"/"False". The default struct has a null value and counts as a scalar.
+    /// Holds a string scalar, a sequence of RuntimeValue or a map of names to RuntimeValue.
+    /// Booleans are stored as "True"/"False". The default struct has a null value and counts as a
+    /// scalar.
     /// </summary>
     public struct RuntimeValue : IEquatable<RuntimeValue>
     {
@@ -25,6 +26,10 @@ namespace Privobex.BuildMaster.Extensibility.Variables
         public RuntimeValue(IEnumerable<RuntimeValue> value)
         {
             this.value = value ?? Enumerable.Empty<RuntimeValue>();
+        }
+        public RuntimeValue(IDictionary<string, RuntimeValue> value)
+        {
+            this.value = value ?? new Dictionary<string, RuntimeValue>();
         }
 
         public static implicit operator RuntimeValue(string value)
@@ -48,9 +53,15 @@ namespace Privobex.BuildMaster.Extensibility.Variables
             return string.Equals(value.value as string, "False", StringComparison.OrdinalIgnoreCase);
         }
 
-        public BmRuntimeValueType ValueType
+        public RuntimeValueType ValueType
         {
-            get { return this.value is IEnumerable<RuntimeValue> ? BmRuntimeValueType.Vector : BmRuntimeValueType.Scalar; }
+            get
+            {
+                if (this.value is IDictionary<string, RuntimeValue>)
+                    return RuntimeValueType.Map;
+
+                return this.value is IEnumerable<RuntimeValue> ? RuntimeValueType.Vector : RuntimeValueType.Scalar;
+            }
         }
 
         /// <summary>
@@ -114,6 +125,9 @@ namespace Privobex.BuildMaster.Extensibility.Variables
             string text = this.value as string;
             if (text != null)
                 return text;
+
+            if (this.value is IDictionary<string, RuntimeValue>)
+                return "(map)";
 
             if (this.value is IEnumerable<RuntimeValue>)
                 return "(sequence)";

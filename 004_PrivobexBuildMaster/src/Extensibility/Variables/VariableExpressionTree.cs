@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Privobex.Agents;
-using Privobex.BuildMaster.Data.Domains;
+using static Privobex.BuildMaster.Data.Domains;
 using Privobex.Data;
 using Privobex.ExecutionEngine;
 using Privobex.ExecutionEngine.Variables;
@@ -264,12 +264,15 @@ namespace Privobex.BuildMaster.Extensibility.Variables
                                     if (this.text[this.position] == ')')
                                     {
                                         var oldFuncBuilder = functionStack.Pop();
+                                        // A braced call also takes its closing "}", so the
+                                        // position++ below steps past it.
                                         if (oldFuncBuilder.ExplicitVariable && this.position < this.text.Length - 1)
                                         {
-                                            this.position++;
-                                            this.SkipWhitespace();
-                                            if (this.position < this.text.Length && this.text[this.position] == '}')
-                                                this.position++;
+                                            int closing = this.position + 1;
+                                            while (closing < this.text.Length && char.IsWhiteSpace(this.text, closing))
+                                                closing++;
+                                            if (closing < this.text.Length && this.text[closing] == '}')
+                                                this.position = closing;
                                         }
 
                                         var func = new FunctionExpression(oldFuncBuilder.FunctionName, oldFuncBuilder.Args);
@@ -312,8 +315,7 @@ namespace Privobex.BuildMaster.Extensibility.Variables
 
                 if (incompleteFunction != null)
                     rootExpressions.Add(new TextExpression(this.text.Substring(incompleteFunction.Offset)));
-                
-                if (this.position < this.text.Length)
+                else if (this.position < this.text.Length)
                     rootExpressions.Add(new TextExpression(this.text.Substring(this.position)));
 
                 return rootExpressions;

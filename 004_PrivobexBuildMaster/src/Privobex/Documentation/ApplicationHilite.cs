@@ -80,7 +80,7 @@ namespace Privobex.Documentation
 
             // The link is only written when the id was resolved and the current web user may view
             // that application; otherwise the name is shown unlinked.
-            if (applicationId > 0 && WebUserContext.CanPerformTask(BuildMasterSecuredTask.ApplicationsView, applicationId: applicationId))
+            if (applicationId > 0 && WebUserContext.CanPerformTask(BuildMasterSecuredTask.ViewApplications, applicationId: applicationId))
             {
                 writer.Write($"<a href=\"/applications/{applicationId}/\">");
                 // The name is HTML-encoded because it comes from user-editable data; the id is an

@@ -4,8 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Web;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility.UserDirectories;
+using Privobex.Security;
 
 namespace Privobex.BuildMaster.Web.Security
 {
@@ -15,7 +16,7 @@ namespace Privobex.BuildMaster.Web.Security
     /// </summary>
     public sealed class UserContext
     {
-        private const string UserInfoKey = "Privobex.BuildMaster.Web.Security.UserContext.UserInfo";
+        private const string UserInfoKey = BuildMasterSdkConfig.UserKey;
 
         private HttpContext httpContext;
 

@@ -12,16 +12,14 @@ namespace Privobex.BuildMaster.Web.Security
                 var server = DB.Servers_GetServer(serverId);
                 foreach (var env in server.Environments_Extended)
                 {
-                    var scope = new ScopedTask(securedTask, applicationId, applicationGroupId, env.Environment_Id);
-                    if (!context.CanPerformTask(ref scope))
+                    if (!context.CanPerformTask(securedTask, applicationGroupId, applicationId, env.Environment_Id))
                         return false;
                 }
                 return true;
             }
             else
             {
-                var scope = new ScopedTask(securedTask, applicationId, applicationGroupId, environmentId);
-                return context.CanPerformTask(ref scope);
+                return context.CanPerformTask(securedTask, applicationGroupId, applicationId, environmentId);
             }
         }
     }

@@ -1,5 +1,5 @@
 using System;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 
 namespace Privobex.BuildMaster.Web.Security
 {

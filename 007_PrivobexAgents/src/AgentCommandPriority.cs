@@ -1,0 +1,9 @@
+namespace Privobex.Agents
+{
+    [Undisclosed]
+    public enum AgentCommandPriority
+    {
+        Normal,
+        High
+    }
+}

@@ -1,0 +1,9 @@
+namespace Privobex.Agents
+{
+    [Undisclosed]
+    public enum AgentType
+    {
+        Windows,
+        Linux
+    }
+}

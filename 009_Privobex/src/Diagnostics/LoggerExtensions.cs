@@ -1,0 +1,13 @@
+namespace Privobex.Diagnostics
+{
+    /// <summary>
+    /// Shorthands for <see cref="ILogger.Log"/> at each message level.
+    /// </summary>
+    public static class LoggerExtensions
+    {
+        public static void LogDebug(this ILogger logger, string message) => logger.Log(MessageLevel.Debug, message);
+        public static void LogInformation(this ILogger logger, string message) => logger.Log(MessageLevel.Information, message);
+        public static void LogWarning(this ILogger logger, string message) => logger.Log(MessageLevel.Warning, message);
+        public static void LogError(this ILogger logger, string message) => logger.Log(MessageLevel.Error, message);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Privobex.Licensing
+{
+    public enum BuildMasterLicenseType
+    {
+        Free,
+        Professional
+    }
+}

@@ -1,0 +1,34 @@
+using System.Data;
+using System.IO;
+using Privobex.BuildMaster.Templating;
+using Xunit;
+
+namespace Privobex.Tests.Variables
+{
+    public class TemplateTests
+    {
+        [Theory]
+        [InlineData("Hello %Name%!", "Hello Bob!")]
+        [InlineData("@{Items}[%Item%]##", "[a][b]")]
+        [InlineData("%Items.Item% %Name&H%", "a &lt;b&gt;")]
+        [InlineData("%Missing% is 100%%", "%Missing% is 100%")]
+        public void ProcessReplacesColumnsOfTheDataSet(string text, string expected)
+        {
+            var people = new DataTable("People");
+            people.Columns.Add("Name");
+            people.Rows.Add(text.Contains("&H") ? "<b>" : "Bob");
+            var items = new DataTable("Items");
+            items.Columns.Add("Item");
+            items.Rows.Add("a");
+            items.Rows.Add("b");
+            var dataSet = new DataSet("Data");
+            dataSet.Tables.Add(people);
+            dataSet.Tables.Add(items);
+
+            var writer = new StringWriter();
+            new Template(text).Process(new DataContext(dataSet), writer);
+
+            Assert.Equal(expected, writer.ToString());
+        }
+    }
+}
