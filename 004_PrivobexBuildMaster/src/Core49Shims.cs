@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility;
 using Privobex.BuildMaster.Extensibility.Agents;
-using Privobex.BuildMaster.Extensibility.Credentials;
 using Privobex.BuildMaster.Extensibility.Operations;
 
 namespace Privobex.BuildMaster

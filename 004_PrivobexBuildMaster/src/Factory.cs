@@ -149,7 +149,7 @@ namespace Privobex.BuildMaster
         /// </summary>
         /// <param name="raftInfo">The Raft table data</param>
         /// <returns>RaftRepository2 or null if raftInfo is null.</returns>
-        public static RaftRepository2 CreateRaftFromTableInfo(Rafts raftInfo)
+        public static RaftRepository2 CreateRaftFromTableInfo(Tables.Rafts raftInfo)
         {
             if (raftInfo == null)
                 return null;

@@ -84,7 +84,7 @@ namespace Privobex.BuildMaster.ConsoleUtilities
                     // Scripts run in order of release number, then name; the first failure stops
                     // the run and skips the rest.
                     var result = provider.ExecuteChangeScript((long)u["Numeric_Release_Number"], (int)u["Script_Id"], u["Script_Name"].ToString(), u["Script_Text"].ToString());
-                    if (result.Result == ExecutionResult.Results.Failure)
+                    if (result.Result == ExecutionResult.Results.Failed)
                     {
                         Console.Error.WriteLine(result.Log);
                         return -2;

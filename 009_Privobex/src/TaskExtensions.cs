@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -46,6 +47,23 @@ namespace Privobex
                 Timeout.Infinite,
                 true
             );
+
+            return completion.Task;
+        }
+
+        /// <summary>
+        /// Returns a task that completes when the process has exited.
+        /// </summary>
+        public static Task DelayUntilExitAsync(this Process process)
+        {
+            if (process == null)
+                throw new ArgumentNullException(nameof(process));
+
+            var completion = new TaskCompletionSource<bool>();
+            process.EnableRaisingEvents = true;
+            process.Exited += (s, e) => completion.TrySetResult(true);
+            if (process.HasExited)
+                completion.TrySetResult(true);
 
             return completion.Task;
         }

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.IO;
 
 namespace Privobex.BuildMaster.Artifacts

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility;
-using Privobex.BuildMaster.Extensibility.Data;
 using Privobex.Data;
 using Privobex.BuildMaster.Pipelines;
 using Privobex.BuildMaster.Rafts;

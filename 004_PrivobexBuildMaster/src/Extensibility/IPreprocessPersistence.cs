@@ -4,7 +4,7 @@ namespace Privobex.BuildMaster.Extensibility
     /// Callbacks run before and after variable replacement, letting an implementation save and
     /// restore state around expansion.
     /// </summary>
-    [Privobex.Documentation.Undisclosed]
+    [Undisclosed]
     public interface IPreprocessPersistence
     {
         void BeforeVariablesReplaced();

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Rafts;
 using Privobex.Extensibility.ListVariableSources;
 using Privobex.Extensibility.PromotionRequirements;

@@ -1,4 +1,4 @@
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility;
 using Privobex.BuildMaster.Rafts;
 using Privobex.Extensibility.RaftRepositories;

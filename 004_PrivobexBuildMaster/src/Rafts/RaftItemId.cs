@@ -1,11 +1,8 @@
 using System;
-using Privobex.Annotations;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
-using Privobex.BuildMaster.Web.Controls;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.Configuration;
 using Privobex.Extensibility.RaftRepositories;
-using Privobex.Extensibility.UI;
 using Privobex.Serialization;
 
 namespace Privobex.BuildMaster.Rafts

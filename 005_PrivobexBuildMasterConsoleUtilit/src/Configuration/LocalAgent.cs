@@ -23,12 +23,12 @@ namespace Privobex.BuildMaster.ConsoleUtilities.Configuration
         }
         public AgentInfo GetAgentInfo()
         {
-            // A null status is read as an offline agent; any other value means online.
+            // A null status means no remote command is running, so the agent is idle.
             var status = RemoteCommandManager.GetRemoteExecutionStatus();
             return new AgentInfo(
                 new string[0],
                 new string[0],
-                status == null ? AgentStatuses.Offline : AgentStatuses.Online,
+                status == null ? AgentStatuses.Idle : AgentStatuses.ExecutingAction,
                 status,
                 new FileEntryInfo[0]
             );

@@ -1,5 +1,4 @@
 using Privobex.Data;
-using Privobex.Reflection;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Privobex.Data;
-using Privobex.Reflection;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {

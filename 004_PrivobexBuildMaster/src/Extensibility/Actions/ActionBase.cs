@@ -216,7 +216,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
         /// Occurs after executing action.
         /// </summary>
         public event EventHandler AfterExecute;
-        public event EventHandler<Diagnostics.LogMessageEventArgs> MessageLogged;
+        public event EventHandler<LogMessageEventArgs> MessageLogged;
         /// <summary>
         /// Gets the action description.
         /// </summary>
@@ -343,7 +343,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
         protected virtual void OnLogReceived(LogReceivedEventArgs e)
         {
             this.LogReceived?.Invoke(this, e);
-            this.MessageLogged?.Invoke(this, new Diagnostics.LogMessageEventArgs(e.LogLevel, e.Message));
+            this.MessageLogged?.Invoke(this, new LogMessageEventArgs(e.LogLevel, e.Message));
         }
 
         /// <summary>

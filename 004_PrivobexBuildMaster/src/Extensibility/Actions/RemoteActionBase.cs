@@ -1,7 +1,6 @@
 using System;
 using Privobex.Agents;
 using Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution;
-using Privobex.ComponentModel;
 using Privobex.Diagnostics;
 using Privobex.Serialization;
 

@@ -4,7 +4,7 @@ namespace Privobex.BuildMaster.Extensibility.Agents
     /// Lets an agent be restarted, updated from a zipped core assembly and queried, each call
     /// taking the hosting context.
     /// </summary>
-    public interface IHostedAgent
+    internal interface IHostedAgent
     {
         void Restart(IHostedAgentContext context);
         void Update(IHostedAgentContext context, byte[] coreAssemblyZip);

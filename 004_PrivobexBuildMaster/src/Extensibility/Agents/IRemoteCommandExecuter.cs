@@ -1,4 +1,3 @@
-using Privobex.BuildMaster.Communication;
 using Privobex.BuildMaster.Extensibility.Actions;
 
 namespace Privobex.BuildMaster.Extensibility.Agents

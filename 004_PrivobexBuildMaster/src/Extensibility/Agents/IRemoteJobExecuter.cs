@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using Privobex.BuildMaster.Communication;
 
 namespace Privobex.BuildMaster.Extensibility.Agents
 {

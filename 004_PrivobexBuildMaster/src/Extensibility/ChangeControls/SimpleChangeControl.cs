@@ -14,9 +14,9 @@ namespace Privobex.BuildMaster.Extensibility.ChangeControls
         }
         public override ChangeControlTransformBase[] GetCurrentTransforms()
         {
-            // Only an Open control offers transforms, to Completed or NotCompleted; every other
+            // Only an in-progress control offers transforms, to Completed or NotCompleted; every other
             // status returns an empty array.
-            if (this.Status == ChangeControlStatuses.Open)
+            if (this.Status == ChangeControlStatuses.InProgress)
                 return new SimpleChangeControlTransform[] { new SimpleChangeControlTransform(ChangeControlStatuses.Completed), new SimpleChangeControlTransform(ChangeControlStatuses.NotCompleted) };
             else
                 return new ChangeControlTransformBase[0];

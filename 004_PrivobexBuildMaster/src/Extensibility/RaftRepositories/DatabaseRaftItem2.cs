@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.Extensibility.RaftRepositories;
 
 namespace Privobex.BuildMaster.Extensibility.RaftRepositories

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Privobex.BuildMaster.Data.DB;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.DB;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Web.Security;
 using Privobex.Data;
 using Privobex.Documentation;
 using Privobex.Extensibility.RaftRepositories;
 using Privobex.ExecutionEngine;
-using Privobex.ExecutionEngine.IO;
 
 namespace Privobex.BuildMaster.Extensibility.RaftRepositories
 {

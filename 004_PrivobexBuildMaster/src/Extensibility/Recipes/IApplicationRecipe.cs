@@ -1,6 +1,5 @@
 using System;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Extensibility.Recipes.Delegates;
 using Privobex.BuildMaster.Files;
 
 namespace Privobex.BuildMaster.Extensibility.Recipes

@@ -1,6 +1,5 @@
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility.Providers.SourceControl;
-using Privobex.BuildMaster.Extensibility.Recipes.Delegates;
 using Privobex.BuildMaster.Files;
 using Privobex.BuildMaster.Web;
 

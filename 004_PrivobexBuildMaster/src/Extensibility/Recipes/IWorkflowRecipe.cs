@@ -1,5 +1,4 @@
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Extensibility.Recipes.Delegates;
 using Privobex.BuildMaster.Files;
 
 namespace Privobex.BuildMaster.Extensibility.Recipes

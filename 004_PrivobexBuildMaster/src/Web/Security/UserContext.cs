@@ -5,7 +5,7 @@ using System.Linq;
 using System.Web;
 using Privobex.BuildMaster.Data;
 using static Privobex.BuildMaster.Data.Tables;
-using Privobex.BuildMaster.Extensibility.UserDirectories;
+using Privobex.Extensibility.UserDirectories;
 using Privobex.Security;
 
 namespace Privobex.BuildMaster.Web.Security
@@ -135,7 +135,7 @@ namespace Privobex.BuildMaster.Web.Security
                 // whole load, so other directories stay usable.
                 try
                 {
-                    var directory = Extensibility.UserDirectories.UserDirectory.Create(d);
+                    var directory = Factory.CreateUserDirectory(d);
                     results.Add(d.UserDirectory_Id, new UserDirectoryLoadResult(directory));
                 }
                 catch (Exception ex)

@@ -4,11 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility.Actions;
 using Privobex.BuildMaster.Extensibility.Agents;
 using Privobex.BuildMaster.Extensibility.Variables;
 using Privobex.Diagnostics;
+using Privobex.Documentation;
 
 namespace Privobex.BuildMaster.Extensibility.Actions.Configuration
 {
@@ -30,9 +31,9 @@ namespace Privobex.BuildMaster.Extensibility.Actions.Configuration
         [Persistent]
         public string CustomFileName { get; set; }
 
-        public override ActionDescription GetActionDescription()
+        public override ExtendedRichDescription GetActionDescription()
         {
-            var longDescription = new LongActionDescription("to ", new DirectoryHilite(this.OverriddenSourceDirectory));
+            var longDescription = new RichDescription("to ", new DirectoryHilite(this.OverriddenSourceDirectory));
 
             if (!string.IsNullOrEmpty(this.CustomFileName))
                 longDescription.AppendContent(" as ", new Hilite(CustomFileName));
@@ -40,8 +41,8 @@ namespace Privobex.BuildMaster.Extensibility.Actions.Configuration
             if (this.ApplyExecutionTimeVariables)
                 longDescription.AppendContent(" after applying execution-time variables");
 
-            return new ActionDescription(
-                new ShortActionDescription(
+            return new ExtendedRichDescription(
+                new RichDescription(
                     "Deploy ",
                     new Hilite(this.ConfigurationFileName),
                     " (",

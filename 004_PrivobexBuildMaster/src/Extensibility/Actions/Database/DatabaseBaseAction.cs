@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Data.Domains;
-using Privobex.BuildMaster.Data.Tables;
+using static Privobex.BuildMaster.Data.Domains;
+using static Privobex.BuildMaster.Data.Tables;
 using Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution;
 using Privobex.BuildMaster.Extensibility.Configurations;
-using Privobex.BuildMaster.Extensibility.Configurations.Design;
 using Privobex.BuildMaster.Extensibility.DatabaseConnections;
 using Privobex.ExecutionEngine.Executer;
 using Privobex.Serialization;
@@ -47,7 +46,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.Database
         /// Older persisted configurations stored the id under "DatabaseProviderId". A value that
         /// does not parse as an int is ignored and ProviderId is left unchanged.
         /// </summary>
-        public virtual void OnDeserializedMissingProperties(IReadOnlyDictionary<string, string> missingProperties)
+        public virtual void OnDeserializedMissingProperties(IDictionary<string, string> missingProperties)
         {
             if (missingProperties == null)
                 throw new ArgumentNullException(nameof(missingProperties));

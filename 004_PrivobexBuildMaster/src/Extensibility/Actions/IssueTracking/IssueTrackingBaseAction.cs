@@ -17,7 +17,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.IssueTracking
 
         protected IssueTrackingProviderBase CreateProvider()
         {
-            var provider = GetProvider<IssueTrackingProviderBase>();
+            var provider = this.InitializeProvider();
             if (provider == null)
                 throw new InvalidOperationException("Cannot create IssueTrackingProvider Provider.");
 

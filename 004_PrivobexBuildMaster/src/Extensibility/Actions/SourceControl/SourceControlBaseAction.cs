@@ -12,13 +12,13 @@ namespace Privobex.BuildMaster.Extensibility.Actions.SourceControl
         }
 
         /// <summary>
-        /// Kept for older callers; it just returns GetProvider() and adds no null check or
-        /// validation.
+        /// Kept for older callers; it just initializes a provider as the action does before it
+        /// executes, and adds no null check or validation.
         /// </summary>
-        [Obsolete("Use GetProvider()")]
+        [Obsolete("Use Provider")]
         protected SourceControlProviderBase CreateProvider()
         {
-            return this.GetProvider();
+            return this.InitializeProvider();
         }
     }
 }

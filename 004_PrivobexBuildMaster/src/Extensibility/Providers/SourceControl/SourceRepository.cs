@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Privobex.Agents;
-using Privobex.BuildMaster.Extensibility.Agents;
 using Privobex.Serialization;
 
 namespace Privobex.BuildMaster.Extensibility.Providers.SourceControl
