@@ -2,10 +2,12 @@
 // README "Stand-ins"). A configuration file names it in the setting Core.DataFactoryType; it keeps
 // the tables in memory for the life of the process and answers only these stored procedures:
 //   Configuration_GetValues, Configuration_SetValue
-//   Applications_CreateApplication, Applications_GetApplications, Applications_GetApplication
+//   Applications_CreateApplication, Applications_GetApplications, Applications_GetApplication,
+//   Applications_DeactivateApplication
 //   Users_CreateOrUpdateUser, Users_CreateOrUpdateGroup, Users_DeleteUser, Users_DeleteGroup,
 //   Users_GetUser, Users_GetUsers, Users_GetGroups, Users_SetPassword,
-//   UserDirectories_GetDirectories, UserDirectories_CreateOrUpdateDirectory, Security_GetNamedUsers
+//   UserDirectories_GetDirectories, UserDirectories_CreateOrUpdateDirectory, Security_AddNamedUser,
+//   Security_GetNamedUsers
 //   LogMessages_AddMessage, LogMessages_GetMessages
 //   Rafts_CreateOrUpdateRaft, Rafts_GetRaft, Rafts_GetRafts, Rafts_CreateOrUpdateRaftItem,
 //   Rafts_GetRaftItems, Rafts_GetRaftItemsAccessibleToApplication, Rafts_GetRaftItemVersions,
@@ -118,6 +120,10 @@ namespace Privobex.Stubs.Database
                         Select<Tables.Applications_Extended>(result, r => Same(r["Application_Id"], call["@Application_Id"]) || Same(r["Application_Name"], call["@Application_Name"]));
                         Select<Tables.Deployables_Extended>(result, r => Same(r["Application_Id"], call["@Application_Id"]));
                         break;
+                    case "Applications_DeactivateApplication":
+                        foreach (var r in Rows<Tables.Applications_Extended>(r => Same(r["Application_Id"], call["@Application_Id"])))
+                            r["Active_Indicator"] = YNIndicator.No.ToString();
+                        break;
 
                     case "Users_CreateOrUpdateUser":
                         Upsert<Tables.Users>(r => Same(r["User_Name"], call["@User_Name"]), r =>
@@ -187,8 +193,11 @@ namespace Privobex.Stubs.Database
                             }
                         }
                         break;
+                    case "Security_AddNamedUser":
+                        Upsert<Tables.NamedUsers>(r => Same(r["User_Name"], call["@User_Name"]), r => r["User_Name"] = call["@User_Name"]);
+                        break;
                     case "Security_GetNamedUsers":
-                        Add<Tables.NamedUsers>(result, Rows<Tables.Users>(r => true));
+                        Select<Tables.NamedUsers>(result, r => true);
                         break;
 
                     case "LogMessages_AddMessage":
@@ -216,22 +225,33 @@ namespace Privobex.Stubs.Database
                         break;
 
                     case "Rafts_CreateOrUpdateRaft":
-                        if (call["@Raft_Id"] == null)
                         {
-                            call["@Raft_Id"] = Insert<Tables.Rafts>("Raft_Id", r =>
+                            // An id updates that raft (0 when there is none), -1 always creates one, and
+                            // no id updates the raft of that name or creates it.
+                            var id = call["@Raft_Id"];
+                            var raft = id == null
+                                ? Rows<Tables.Rafts>(r => Same(r["Raft_Name"], call["@Raft_Name"])).FirstOrDefault()
+                                : Rows<Tables.Rafts>(r => Same(r["Raft_Id"], id)).FirstOrDefault();
+                            if (raft == null && id != null && (int)id != -1)
+                            {
+                                call["@Raft_Id"] = 0;
+                                break;
+                            }
+
+                            Action<DataRow> fill = r =>
                             {
                                 r["Raft_Name"] = Db(call["@Raft_Name"]);
                                 r["Environment_Id"] = Db(call["@Environment_Id"]);
                                 r["Raft_Configuration"] = Db(call["@Raft_Configuration"]);
-                            });
-                        }
-                        else
-                        {
-                            foreach (var r in Rows<Tables.Rafts>(r => Same(r["Raft_Id"], call["@Raft_Id"])))
+                            };
+                            if (raft == null)
                             {
-                                r["Raft_Name"] = Db(call["@Raft_Name"]);
-                                r["Environment_Id"] = Db(call["@Environment_Id"]);
-                                r["Raft_Configuration"] = Db(call["@Raft_Configuration"]);
+                                call["@Raft_Id"] = Insert<Tables.Rafts>("Raft_Id", fill);
+                            }
+                            else
+                            {
+                                fill(raft);
+                                call["@Raft_Id"] = raft["Raft_Id"];
                             }
                         }
                         break;
