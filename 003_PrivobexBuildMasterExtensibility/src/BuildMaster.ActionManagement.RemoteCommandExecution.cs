@@ -358,7 +358,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
             Logger.Debug(e.Message);
 
             lock (lockObject)
-                executionLog.Add(new KeyValuePair<MessageLevels, string>(e.LogLevel, e.Message));
+                executionLog.Add(new KeyValuePair<MessageLevels, string>((MessageLevels)e.LogLevel, e.Message));
         }
     }
 

@@ -90,7 +90,7 @@ namespace Privobex.BuildMaster
             public override IEnumerable<SDK.CredentialsInfo> GetCredentials()
             {
                 return DB.Credentials_GetCredentials()
-                    .Select(c => new SDK.CredentialsInfo(c.CredentialType_Name, c.Credential_Name, c.Configuration_Xml, c.Environment_Id));
+                    .Select(c => new SDK.CredentialsInfo(c.LegacyResourceCredentialType_Name, c.Credential_Name, c.Configuration_Xml, c.Environment_Id));
             }
             public override IEnumerable<SDK.EnvironmentInfo> GetEnvironments()
             {

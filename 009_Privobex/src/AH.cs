@@ -30,6 +30,10 @@ namespace Privobex
         {
             return EqualityComparer<T>.Default.Equals(value, nullValue) ? (T?)null : value;
         }
+        public static T? NullIf<T>(T? value, T nullValue) where T : struct
+        {
+            return value.HasValue && EqualityComparer<T>.Default.Equals(value.Value, nullValue) ? null : value;
+        }
         public static string NullIf(string value, string nullValue)
         {
             return value == nullValue ? null : value;

@@ -3,7 +3,7 @@
 // the tables in memory for the life of the process and answers only these stored procedures:
 //   Configuration_GetValues, Configuration_SetValue
 //   Applications_CreateApplication, Applications_GetApplications, Applications_GetApplication,
-//   Applications_DeactivateApplication
+//   Applications_EditApplication, Applications_DeactivateApplication
 //   Users_CreateOrUpdateUser, Users_CreateOrUpdateGroup, Users_DeleteUser, Users_DeleteGroup,
 //   Users_GetUser, Users_GetUsers, Users_GetGroups, Users_SetPassword,
 //   UserDirectories_GetDirectories, UserDirectories_CreateOrUpdateDirectory, Security_AddNamedUser,
@@ -15,6 +15,7 @@
 //   Builds_CreateBuild, Builds_GetBuildById
 //   Artifacts_CreateOrReplaceArtifact, Artifacts_GetArtifact, Artifacts_GetArtifactByBuildId,
 //   AdminEdit_PurgeArtifact
+// Each call's changes stand at once; a transaction that is rolled back does not undo them.
 // Any other procedure throws a NotSupportedException that names it. Group lists (@Groups_Xml,
 // @Users_Xml) are read as <Groups><Group Name="..."/></Groups> and <Users><User Name="..."/></Users>.
 using System;
@@ -43,7 +44,7 @@ namespace Privobex.Stubs.Database
 
         protected override DbParameter CreateParameter(string parameterName, DbType dbType, int size, ParameterDirection direction, object value)
         {
-            return new SqlParameter(parameterName, dbType) { Size = size, Direction = direction, Value = value };
+            return new SqlParameter { ParameterName = parameterName, DbType = dbType, Size = size, Direction = direction, Value = value };
         }
 
         protected override void ExecuteNonQuery(string storedProcName, DbParameter[] parameters)
@@ -119,6 +120,13 @@ namespace Privobex.Stubs.Database
                     case "Applications_GetApplication":
                         Select<Tables.Applications_Extended>(result, r => Same(r["Application_Id"], call["@Application_Id"]) || Same(r["Application_Name"], call["@Application_Name"]));
                         Select<Tables.Deployables_Extended>(result, r => Same(r["Application_Id"], call["@Application_Id"]));
+                        break;
+                    case "Applications_EditApplication":
+                        foreach (var r in Rows<Tables.Applications_Extended>(r => Same(r["Application_Id"], call["@Application_Id"])))
+                        {
+                            foreach (var name in new[] { "Application_Name", "Application_Description", "ApplicationGroup_Id", "ReleaseNumber_Scheme_Name", "BuildNumber_Scheme_Name", "ApplicationConfiguration_Xml", "Raft_Name" })
+                                r[name] = Db(call["@" + name]);
+                        }
                         break;
                     case "Applications_DeactivateApplication":
                         foreach (var r in Rows<Tables.Applications_Extended>(r => Same(r["Application_Id"], call["@Application_Id"])))

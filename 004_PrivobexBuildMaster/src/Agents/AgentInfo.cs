@@ -8,7 +8,6 @@ using Privobex.BuildMaster;
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution;
 using Privobex.BuildMaster.Files;
-using Privobex.BuildMaster.Web.Controls.Extensions;
 using Privobex.BuildMaster.Web;
 using Privobex.BuildMaster.Extensibility.Providers.SourceControl;
 using Privobex.BuildMaster.Extensibility.Actions;

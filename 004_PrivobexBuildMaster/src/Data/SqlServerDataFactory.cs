@@ -47,7 +47,7 @@ namespace Privobex.BuildMaster.Data
 
         protected internal override DbParameter CreateParameter(string parameterName, DbType dbType, int size, ParameterDirection direction, object value)
         {
-            var parameter = new SqlParameter(parameterName, dbType) { Direction = direction, Value = value };
+            var parameter = new SqlParameter { ParameterName = parameterName, DbType = dbType, Direction = direction, Value = value };
             if (value is IEnumerable<SqlDataRecord>)
                 parameter.SqlDbType = SqlDbType.Structured;
             else if (size != 0)

@@ -5,13 +5,13 @@ namespace Privobex.Factories
 {
     /// <summary>
     /// Base of a pluggable factory: the concrete TFactory type is named by TConfiguration and
-    /// created once, on first use.
+    /// created once, on first use; a failed creation is tried again on the next use.
     /// </summary>
     public abstract class AbstractFactoryBase<TFactory, TConfiguration>
         where TFactory : AbstractFactoryBase<TFactory, TConfiguration>
         where TConfiguration : IFactoryTypeProvider, new()
     {
-        private static readonly Lazy<TFactory> instance = new Lazy<TFactory>(CreateInstance, LazyThreadSafetyMode.ExecutionAndPublication);
+        private static readonly Lazy<TFactory> instance = new Lazy<TFactory>(CreateInstance, LazyThreadSafetyMode.PublicationOnly);
 
         /// <summary>
         /// Gets whether a factory type is configured.

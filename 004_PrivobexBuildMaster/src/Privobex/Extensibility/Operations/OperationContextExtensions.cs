@@ -3,6 +3,7 @@ using System.Linq;
 using Privobex.BuildMaster;
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility.Operations;
+using Privobex.BuildMaster.Extensibility.Operations;
 using static Privobex.BuildMaster.Data.DB;
 
 namespace Privobex.Extensibility.Operations
