@@ -12,6 +12,7 @@ using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Web;
 using Privobex.BuildMaster.Templating;
 using Privobex.BuildMaster;
+using Privobex.Diagnostics;
 
 namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
 {
@@ -148,14 +149,14 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
 
         static Thread executionThread;
         static RemoteExecutionStatus executionStatus;
-        static readonly List<KeyValuePair<MessageLevels, string>> executionLog;
+        static readonly List<KeyValuePair<MessageLevel, string>> executionLog;
 
         static bool _isEnabled;
 
         static RemoteCommandManager()
         {
             lockObject = new object();
-            executionLog = new List<KeyValuePair<MessageLevels, string>>();
+            executionLog = new List<KeyValuePair<MessageLevel, string>>();
 
             lock (lockObject)
             {
@@ -251,7 +252,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
         private static string ExecuteCommandInternal(PackagedRemoteAction package, string commandName, string[] commandArgs)
         {
             #region Debug Log
-            Logger.Debug("Remote Command Received: {0}", commandName);
+            Logger.Debug(string.Format("Remote Command Received: {0}", commandName));
             #endregion
 
             RemoteCommandExecuter executer;
@@ -281,7 +282,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
             postedException = null;
 
             #region Debug Log
-            Logger.Debug("Executing Remote Command {0} on {1}.", commandName, executer.RemoteAction.GetType().FullName);
+            Logger.Debug(string.Format("Executing Remote Command {0} on {1}.", commandName, executer.RemoteAction.GetType().FullName));
             #endregion
 
             try
@@ -296,13 +297,13 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
             catch (Exception ex)
             {
                 #region Debug Log
-                Logger.Debug("Exception on Remote Command {0}: {1}", commandName, ex);
+                Logger.Debug(string.Format("Exception on Remote Command {0}: {1}", commandName, ex));
                 #endregion
 
                 postedException = new RemoteCommandException(ex);
             }
 
-            KeyValuePair<MessageLevels, string>[] log = executionLog.ToArray();
+            KeyValuePair<MessageLevel, string>[] log = executionLog.ToArray();
 
             lock (lockObject)
                 ResetExecutionStatus();
@@ -358,7 +359,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
             Logger.Debug(e.Message);
 
             lock (lockObject)
-                executionLog.Add(new KeyValuePair<MessageLevels, string>((MessageLevels)e.LogLevel, e.Message));
+                executionLog.Add(new KeyValuePair<MessageLevel, string>(e.LogLevel, e.Message));
         }
     }
 

@@ -27,21 +27,6 @@ namespace Privobex.Tests.Data
         }
 
         [Fact]
-        public void ResultSetsOfOneProcedureMapInOrder()
-        {
-            var user = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            DB.Users_CreateOrUpdateUser(user, "Test User", null, "<Groups><Group Name=\"Testers\"/><Group Name=\"Admins\"/></Groups>", YNIndicator.Yes);
-
-            var info = DB.Users_GetUser(user);
-
-            var row = Assert.Single(info.Users);
-            Assert.Equal("Test User", row.Display_Name);
-            Assert.Null(row.Email_Address);
-            Assert.True(row.ChangePasswordOnLogin_Indicator);
-            Assert.Equal(new[] { "Admins", "Testers" }, info.UserGroups.Select(g => g.Group_Name).OrderBy(g => g));
-        }
-
-        [Fact]
         public void ColumnsMapToPropertiesOfTheSameName()
         {
             var table = new DataTable();

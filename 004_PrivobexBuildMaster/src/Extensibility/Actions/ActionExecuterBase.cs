@@ -73,7 +73,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
 
             // Configurations are keyed by "FullName,AssemblyName" with no version or culture, e.g.
             // "My.Configurer,MyExtension".
-            var configurations = DB.ExtensionConfiguration_GetConfigurations(configurationType.ExtensionConfigurerType.FullName + "," + configurationType.ExtensionConfigurerType.Assembly.GetName().Name);
+            var configurations = StoredProcs.ExtensionConfiguration_GetConfigurations(configurationType.ExtensionConfigurerType.FullName + "," + configurationType.ExtensionConfigurerType.Assembly.GetName().Name).Execute();
             var defaultConfiguration = configurations.FirstOrDefault(p => p.Default_Indicator == Data.Domains.YN.Yes);
 
             // An explicit configuration ID always wins; the default configuration is used only

@@ -1,8 +1,8 @@
 using System;
 using System.Reflection;
+using System.Threading;
 using Privobex.Agents;
 using Privobex.BuildMaster.Data;
-using Privobex.BuildMaster.Extensibility.Agents;
 using Privobex.BuildMaster.Extensibility.Configurers.Extension;
 using Privobex.Diagnostics;
 using Privobex.Serialization;
@@ -168,7 +168,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
 
                 try
                 {
-                    while (!process.WaitForExit(1000))
+                    while (!WaitForExit(process, 1000))
                         this.ThrowIfCanceledOrTimeoutExpired();
                 }
                 finally
@@ -194,6 +194,24 @@ namespace Privobex.BuildMaster.Extensibility.Actions
             }
 
             return result;
+        }
+        /// <summary>
+        /// Waits at most the given time for the process to exit and tells whether it did.
+        /// </summary>
+        private static bool WaitForExit(IRemoteProcess process, int milliseconds)
+        {
+            using (var timeout = new CancellationTokenSource(milliseconds))
+            {
+                try
+                {
+                    process.Wait(timeout.Token);
+                    return true;
+                }
+                catch (OperationCanceledException)
+                {
+                    return false;
+                }
+            }
         }
         protected int ExecuteCommandLine(string fileName)
         {

@@ -95,9 +95,9 @@ namespace Privobex.BuildMaster.Extensibility.Actions
             // has that name, the lookup below fails.
             if (this.ProviderId <= 0)
             {
-                var providerByName = DB.Providers_GetProviders().Where(p => string.Equals(p.Provider_Name, this.ProviderName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+                var providerByName = StoredProcs.Providers_GetProviders().Execute().Where(p => string.Equals(p.Provider_Name, this.ProviderName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 if (providerByName != null)
-                    this.ProviderId = providerByName.Provider_Id;
+                    this.ProviderId = providerByName.Provider_Id.GetValueOrDefault();
             }
 
             TProvider provider;
@@ -105,7 +105,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
             {
                 // Any failure, including a missing provider row, is rewrapped with the provider ID
                 // for diagnosis.
-                provider = (TProvider)Persistence.DeserializeFromPersistedObjectXml(DB.Providers_GetProvider(this.ProviderId).Provider_Configuration);
+                provider = (TProvider)Persistence.DeserializeFromPersistedObjectXml(StoredProcs.Providers_GetProvider(this.ProviderId).Execute().Provider_Configuration);
 
                 var args = new ProviderInitializedEventArgs(provider);
                 this.OnProviderInitialized(args);
@@ -174,7 +174,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
             {
                 try
                 {
-                    name = DB.Providers_GetProvider(this.ProviderId).Provider_Name;
+                    name = StoredProcs.Providers_GetProvider(this.ProviderId).Execute().Provider_Name;
                 }
                 catch
                 {
