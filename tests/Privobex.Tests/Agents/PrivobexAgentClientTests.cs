@@ -40,17 +40,17 @@ namespace Privobex.Tests.Agents
         {
             var output = new StringWriter();
             var error = new StringWriter();
-            bool exited = false;
+            var exited = new ManualResetEventSlim();
             using (var process = this.fixture.Client.CreateProcess(new RemoteProcessStartInfo { FileName = "sh", Arguments = "-c \"echo out; echo err >&2; exit 3\"" }))
             {
                 process.OutputDataReceived += (s, e) => output.WriteLine(e.Data);
                 process.ErrorDataReceived += (s, e) => error.WriteLine(e.Data);
-                process.Exited += (s, e) => exited = true;
+                process.Exited += (s, e) => exited.Set();
                 process.Start();
                 await process.WaitAsync(CancellationToken.None);
 
                 Assert.Equal(3, process.ExitCode);
-                Assert.True(exited);
+                Assert.True(exited.Wait(10000));
                 Assert.Equal("out", output.ToString().Trim());
                 Assert.Equal("err", error.ToString().Trim());
             }

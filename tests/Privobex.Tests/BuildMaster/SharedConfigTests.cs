@@ -19,7 +19,7 @@ namespace Privobex.Tests.BuildMaster
             {
                 var values = InFreshDomain<SharedConfigReader>().Read();
 
-                Assert.Equal(new[] { "Data Source=localhost;Initial Catalog=BuildMaster", "True", "http://*:8622/|http://localhost:8623/" }, values);
+                Assert.Equal(new[] { "Data Source=localhost;Initial Catalog=BuildMaster", "True", "http://*:8622/|http://localhost:8623/", "Data Source=localhost;Initial Catalog=BuildMaster" }, values);
             }
             finally
             {
@@ -34,7 +34,7 @@ namespace Privobex.Tests.BuildMaster
 
             var values = InFreshDomain<SharedConfigReader>().Read();
 
-            Assert.Equal(new[] { null, "False", null }, values);
+            Assert.Equal(new[] { null, "False", null, null }, values);
         }
 
         /// <summary>
@@ -54,7 +54,8 @@ namespace Privobex.Tests.BuildMaster
                 {
                     SharedConfig.ConnectionString,
                     SharedConfig.WebServerEnabled.ToString(),
-                    SharedConfig.WebServerUrls == null ? null : string.Join("|", SharedConfig.WebServerUrls)
+                    SharedConfig.WebServerUrls == null ? null : string.Join("|", SharedConfig.WebServerUrls),
+                    CoreConfig.DbConnectionString
                 };
             }
         }

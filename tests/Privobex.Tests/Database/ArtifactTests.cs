@@ -12,6 +12,7 @@ namespace Privobex.Tests.Database
     /// Artifacts of a build, on the database stand-in named in App.config; the files go to a
     /// temporary Artifacts.BasePath.
     /// </summary>
+    [Collection("Artifacts")]
     public sealed class ArtifactTests : IDisposable
     {
         private readonly string basePath = Path.Combine(Path.GetTempPath(), "privobex-artifacts-" + Guid.NewGuid().ToString("N"));

@@ -11,8 +11,10 @@ using Xunit;
 namespace Privobex.Tests.Extensibility
 {
     /// <summary>
-    /// Runs on the database stand-in named by Core.DataFactoryType in the test project's App.config.
+    /// Runs on the database stand-in named by Core.DataFactoryType in the test project's App.config;
+    /// shares the "Artifacts" collection with the other tests that set Artifacts.BasePath.
     /// </summary>
+    [Collection("Artifacts")]
     public sealed class ArtifactBuilderTests : IDisposable
     {
         private static readonly DateTime Written = new DateTime(2020, 1, 2, 3, 4, 6);

@@ -91,12 +91,12 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
 
         public string ExecuteCommand(string commandName, string[] commandArgs)
         {
-            return remoteAction.ProcessRemoteCommand(execContext, config, commandName, commandArgs);
+            return remoteAction.ProcessRemoteCommandInternal(commandName, commandArgs);
         }
 
         public static string ExecuteCommand(RemoteActionBase remoteAction, ExecutionContext execContext, RemoteAgentConfiguration config, string commandName, string[] commandArgs)
         {
-            return remoteAction.ProcessRemoteCommand(execContext, config, commandName, commandArgs);
+            return remoteAction.ProcessRemoteCommandInternal(commandName, commandArgs);
         }
     }
 }
