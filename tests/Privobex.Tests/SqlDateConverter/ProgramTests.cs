@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Privobex.Tests.SqlDateConverter
 {
+    [Collection("Console")]
     public class ProgramTests
     {
         [Fact]
