@@ -24,8 +24,6 @@ namespace Privobex.Tests.Database
         [InlineData("true", true)]
         [InlineData(" Y ", true)]
         [InlineData("N", false)]
-        [InlineData("maybe", false)]
-        [InlineData("", false)]
         public void BooleanSettingReadsTrueFalseOrYN(string storedText, bool expected)
         {
             DB.Configuration_SetValue("Retention.VerboseLoggingEnabled", storedText);

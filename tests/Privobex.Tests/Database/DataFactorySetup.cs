@@ -15,9 +15,10 @@ namespace System.Runtime.CompilerServices
 namespace Privobex.Tests.Database
 {
     /// <summary>
-    /// Under Mono, the first use of System.Web's HttpRuntime in the tests' application domain (the
-    /// web handler and user context tests make HttpContexts) swaps the configuration system for one
-    /// that reads machine.config alone, and App.config's Core.DataFactoryType is no longer seen.
+    /// Under Mono, the first use of System.Web's HttpRuntime in the tests' application domain (making
+    /// an HttpContext, as the web handler and user context tests do, is one) swaps the configuration
+    /// system for one that reads machine.config alone, and App.config's Core.DataFactoryType is no
+    /// longer seen.
     /// So the configured DataFactory is created as the test assembly loads, before any test runs.
     /// </summary>
     internal static class DataFactorySetup

@@ -18,15 +18,15 @@ namespace Privobex.Tests.Database
         public void RaftItemKeepsEachVersionWritten()
         {
             var name = NewName();
-            var raftId = CreateRaft();
-            using (var raft = Factory.CreateRaft(new RaftId(raftId)))
+            var raftName = CreateRaft();
+            using (var raft = Factory.CreateRaft(new RaftId(raftName)))
             {
                 raft.WriteRaftItem(RaftItemType.Script, name, Encoding.UTF8.GetBytes("echo 1"));
                 raft.WriteRaftItem(RaftItemType.Script, name, Encoding.UTF8.GetBytes("echo 2"));
                 raft.Commit(null);
             }
 
-            using (var raft = Factory.CreateRaft(new RaftId(raftId)))
+            using (var raft = Factory.CreateRaft(new RaftId(raftName)))
             {
                 Assert.Equal("echo 2", raft.GetRaftItem(RaftItemType.Script, name, null).ReadAllText());
                 Assert.Equal("echo 1", raft.GetRaftItem(RaftItemType.Script, name, "1").ReadAllText());
