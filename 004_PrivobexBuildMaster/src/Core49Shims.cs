@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Privobex.Agents;
 using Privobex.BuildMaster.Extensibility;
 using Privobex.BuildMaster.Extensibility.Agents;
 using Privobex.BuildMaster.Extensibility.Operations;
@@ -52,7 +53,7 @@ namespace Privobex.BuildMaster
             return ShimFactory.Value.FormatValue(type, value);
         }
 
-        public static Task<int> ExecuteCommandLineAsync(IOperationExecutionContext context, AgentProcessStartInfo startInfo, Action<string> logOutput, Action<string> logError)
+        public static Task<int> ExecuteCommandLineAsync(IOperationExecutionContext context, RemoteProcessStartInfo startInfo, Action<string> logOutput, Action<string> logError)
         {
             return ShimFactory.Value.ExecuteCommandLineAsync(context, startInfo, logOutput, logError);
         }
@@ -61,7 +62,7 @@ namespace Privobex.BuildMaster
         /// This overload exists so callers with a remote context bind to a matching member on the
         /// factory.
         /// </summary>
-        public static Task<int> ExecuteCommandLineAsync(IRemoteOperationExecutionContext context, AgentProcessStartInfo startInfo, Action<string> logOutput, Action<string> logError)
+        public static Task<int> ExecuteCommandLineAsync(IRemoteOperationExecutionContext context, RemoteProcessStartInfo startInfo, Action<string> logOutput, Action<string> logError)
         {
             return ShimFactory.Value.ExecuteCommandLineAsync(context, startInfo, logOutput, logError);
         }

@@ -13,8 +13,8 @@ namespace Privobex.IO
         private static readonly char[] Separators = { '/', '\\' };
 
         /// <summary>
-        /// Joins two paths with the separator that the first (else the second) already uses;
-        /// a rooted second path is returned as it is.
+        /// Joins two paths with the separator that the first (else the second) already uses, which
+        /// also replaces the other separator in the second; a rooted second path is returned as it is.
         /// </summary>
         public static string Combine(string path1, string path2)
         {
@@ -29,7 +29,7 @@ namespace Privobex.IO
                 return path1;
 
             char separator = GetSeparator(path1) ?? GetSeparator(path2) ?? Path.DirectorySeparatorChar;
-            return path1.TrimEnd(Separators) + separator + path2.TrimStart(Separators);
+            return path1.TrimEnd(Separators) + separator + path2.TrimStart(Separators).Replace(separator == '/' ? '\\' : '/', separator);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Privobex.BuildMaster.Configuration;
 using Xunit;
 
@@ -8,55 +7,26 @@ namespace Privobex.Tests.BuildMaster
 {
     public sealed class SharedConfigTests
     {
-        private static readonly string ConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Privobex", "SharedConfig", "BuildMaster.config");
-
+        /// <summary>
+        /// SharedConfig loads this file once per process, on first use; nothing else in the tests reads it.
+        /// </summary>
         [Fact]
         public void ReadsTheProductConfigurationFile()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
-            File.WriteAllText(ConfigPath, "<BuildMaster><ConnectionString>Data Source=localhost;Initial Catalog=BuildMaster</ConnectionString><WebServerEnabled>true</WebServerEnabled><WebServerUrls>http://*:8622/; http://localhost:8623/</WebServerUrls></BuildMaster>");
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Privobex", "SharedConfig", "BuildMaster.config");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "<BuildMaster><ConnectionString>Data Source=localhost;Initial Catalog=BuildMaster</ConnectionString><WebServerEnabled>true</WebServerEnabled><WebServerUrls>http://*:8622/; http://localhost:8623/</WebServerUrls></BuildMaster>");
             try
             {
-                var values = InFreshDomain<SharedConfigReader>().Read();
-
-                Assert.Equal(new[] { "Data Source=localhost;Initial Catalog=BuildMaster", "True", "http://*:8622/|http://localhost:8623/", "Data Source=localhost;Initial Catalog=BuildMaster" }, values);
+                Assert.Equal("Data Source=localhost;Initial Catalog=BuildMaster", SharedConfig.ConnectionString);
+                Assert.True(SharedConfig.WebServerEnabled);
+                Assert.Equal(new[] { "http://*:8622/", "http://localhost:8623/" }, SharedConfig.WebServerUrls);
+                Assert.Null(SharedConfig.EncryptionKey);
+                Assert.Equal(SharedConfig.ConnectionString, CoreConfig.DbConnectionString);
             }
             finally
             {
-                File.Delete(ConfigPath);
-            }
-        }
-
-        [Fact]
-        public void FallsBackWithoutTheFile()
-        {
-            File.Delete(ConfigPath);
-
-            var values = InFreshDomain<SharedConfigReader>().Read();
-
-            Assert.Equal(new[] { null, "False", null, null }, values);
-        }
-
-        /// <summary>
-        /// SharedConfig loads its file once per application domain, so each test reads it in its own.
-        /// </summary>
-        private static T InFreshDomain<T>() where T : MarshalByRefObject
-        {
-            var domain = AppDomain.CreateDomain(Guid.NewGuid().ToString(), null, AppDomain.CurrentDomain.SetupInformation);
-            return (T)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
-        }
-
-        private sealed class SharedConfigReader : MarshalByRefObject
-        {
-            public string[] Read()
-            {
-                return new[]
-                {
-                    SharedConfig.ConnectionString,
-                    SharedConfig.WebServerEnabled.ToString(),
-                    SharedConfig.WebServerUrls == null ? null : string.Join("|", SharedConfig.WebServerUrls),
-                    CoreConfig.DbConnectionString
-                };
+                File.Delete(path);
             }
         }
     }

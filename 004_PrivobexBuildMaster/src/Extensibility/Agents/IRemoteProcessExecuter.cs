@@ -1,3 +1,5 @@
+using Privobex.Agents;
+
 namespace Privobex.BuildMaster.Extensibility.Agents
 {
     /// <summary>
@@ -7,6 +9,6 @@ namespace Privobex.BuildMaster.Extensibility.Agents
     public interface IRemoteProcessExecuter<out TProcess>
         where TProcess : class, IProcess
     {
-        TProcess CreateProcess(AgentProcessStartInfo startInfo);
+        TProcess CreateProcess(RemoteProcessStartInfo startInfo);
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
+using Privobex.Agents;
 
 namespace Privobex.BuildMaster.Extensibility.Agents
 {
@@ -156,7 +157,7 @@ namespace Privobex.BuildMaster.Extensibility.Agents
         /// <summary>
         /// Shell execution is off because output and error redirection require it.
         /// </summary>
-        internal LocalProcessBase(AgentProcessStartInfo startInfo)
+        internal LocalProcessBase(RemoteProcessStartInfo startInfo)
         {
             if (startInfo == null)
                 throw new ArgumentNullException("startInfo");
