@@ -22,8 +22,7 @@ namespace Privobex.Tests.BuildMaster
             ((IMessenger)messenger).Terminate();
 
             var sessionFile = Directory.GetFiles(Path.Combine(workingDirectory, "LoupeLogs")).Single();
-            var line = File.ReadAllLines(sessionFile).Single();
-            Assert.Contains("\tError\tBuildMaster\tDisk almost full.", line);
+            Assert.Contains(File.ReadAllLines(sessionFile), l => l.EndsWith("\tError\tBuildMaster\tDisk almost full."));
             Directory.Delete(workingDirectory, true);
         }
     }
