@@ -92,6 +92,9 @@ namespace Privobex.Agents.Hosting
         /// </summary>
         internal async void Stop()
         {
+            // The delay starts before the event lets Run return: Mono aborts (SIGABRT) when the
+            // timer is first set up on a thread that its shutdown is already aborting.
+            var timeout = Task.Delay(5000);
             try
             {
                 this.shutdownEvent.Set();
@@ -100,7 +103,7 @@ namespace Privobex.Agents.Hosting
             {
             }
 
-            await Task.Delay(5000).ConfigureAwait(false);
+            await timeout.ConfigureAwait(false);
 
             Environment.FailFast("Process has not terminated cleanly in a timely fashion.");
         }

@@ -5,6 +5,11 @@ using Xunit;
 
 namespace Privobex.Tests.Agents
 {
+    /// <summary>
+    /// Unloading an application domain while other tests load assemblies can crash Mono, so this
+    /// test runs alone.
+    /// </summary>
+    [Collection("AppDomain unload")]
     public class PowerShellAgentEnvironmentTests
     {
         [Fact]
@@ -28,5 +33,10 @@ namespace Privobex.Tests.Agents
                 Directory.Delete(root, true);
             }
         }
+    }
+
+    [CollectionDefinition("AppDomain unload", DisableParallelization = true)]
+    public sealed class AppDomainUnloadCollection
+    {
     }
 }
