@@ -95,12 +95,7 @@ namespace Privobex.BuildMaster.Data
         protected async Task<T> ExecuteScalarAsync<T>(string storedProcName, GenericDbParameter[] parameters, int outputIndex)
         {
             this.ExecuteNonQuery(storedProcName, parameters);
-            var value = parameters[outputIndex].Value;
-            if (value == null || value is DBNull)
-                return default(T);
-            if (value is string s && (typeof(T) == typeof(YNIndicator) || typeof(T) == typeof(YNIndicator?)))
-                return (T)(object)(YNIndicator)s;
-            return (T)value;
+            return parameters[outputIndex].GetValue<T>();
         }
 
         /// <summary>
@@ -119,12 +114,9 @@ namespace Privobex.BuildMaster.Data
 
         private TResult Execute<TResult>(GenericDbParameter[] parameters, Func<IDataFactory, DbParameter[], TResult> execute)
         {
-            IDataFactory factory = DataFactory.Instance;
             using (var scope = this.transaction != null ? new TransactionScope(this.transaction) : null)
             {
-                var dbParameters = GenericDbParameter.CreateParameters(factory, parameters);
-                var result = execute(factory, dbParameters);
-                GenericDbParameter.ReadOutputValues(parameters, dbParameters);
+                var result = GenericDbParameter.Execute(DataFactory.Instance, parameters, execute);
                 scope?.Complete();
                 return result;
             }

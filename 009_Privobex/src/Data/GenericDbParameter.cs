@@ -34,7 +34,24 @@ namespace Privobex.Data
         public ParameterDirection Direction { get; }
         public object Value { get; set; }
 
-        public static DbParameter[] CreateParameters(IDataFactory factory, GenericDbParameter[] parameters)
+        /// <summary>
+        /// Returns the value, read back after the call for output parameters, as T: null or DBNull
+        /// give the default of T, and "Y"/"N" text gives a YNIndicator.
+        /// </summary>
+        public T GetValue<T>()
+        {
+            var value = this.Value;
+            if (value == null || value is DBNull)
+                return default(T);
+            if (value is string s && (typeof(T) == typeof(YNIndicator) || typeof(T) == typeof(YNIndicator?)))
+                return (T)(object)(YNIndicator)s;
+            return (T)value;
+        }
+
+        /// <summary>
+        /// Creates the factory's parameters, runs execute with them, and reads the output values back.
+        /// </summary>
+        public static TResult Execute<TResult>(IDataFactory factory, GenericDbParameter[] parameters, Func<IDataFactory, DbParameter[], TResult> execute)
         {
             var dbParameters = new DbParameter[parameters.Length];
             for (int i = 0; i < parameters.Length; i++)
@@ -47,16 +64,14 @@ namespace Privobex.Data
                 dbParameters[i] = factory.CreateParameter(p.ParameterName, p.DbType, p.Size, p.Direction, value ?? DBNull.Value);
             }
 
-            return dbParameters;
-        }
-
-        public static void ReadOutputValues(GenericDbParameter[] parameters, DbParameter[] dbParameters)
-        {
+            var result = execute(factory, dbParameters);
             for (int i = 0; i < parameters.Length; i++)
             {
                 if (parameters[i].Direction != ParameterDirection.Input)
                     parameters[i].Value = dbParameters[i].Value;
             }
+
+            return result;
         }
     }
 }

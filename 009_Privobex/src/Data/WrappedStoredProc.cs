@@ -23,12 +23,7 @@ namespace Privobex.Data
 
         protected T GetParamVal<T>(string parameterName)
         {
-            var value = this.parameters.First(p => p.ParameterName == parameterName).Value;
-            if (value == null || value is System.DBNull)
-                return default(T);
-            if (value is string s && (typeof(T) == typeof(YNIndicator) || typeof(T) == typeof(YNIndicator?)))
-                return (T)(object)(YNIndicator)s;
-            return (T)value;
+            return this.parameters.First(p => p.ParameterName == parameterName).GetValue<T>();
         }
 
         protected void ExecuteNonQuery()
@@ -53,12 +48,7 @@ namespace Privobex.Data
 
         private TResult Execute<TResult>(System.Func<IDataFactory, System.Data.Common.DbParameter[], TResult> execute)
         {
-            var factory = this.GetDataFactory();
-            var parameters = this.parameters.ToArray();
-            var dbParameters = GenericDbParameter.CreateParameters(factory, parameters);
-            var result = execute(factory, dbParameters);
-            GenericDbParameter.ReadOutputValues(parameters, dbParameters);
-            return result;
+            return GenericDbParameter.Execute(this.GetDataFactory(), this.parameters.ToArray(), execute);
         }
     }
 }
