@@ -5,10 +5,6 @@ using Xunit;
 
 namespace Privobex.Tests.Agents
 {
-    /// <summary>
-    /// Unloading an application domain while other tests load assemblies can crash Mono, so this
-    /// test runs alone.
-    /// </summary>
     [Collection("AppDomain unload")]
     public class PowerShellAgentEnvironmentTests
     {
@@ -33,10 +29,5 @@ namespace Privobex.Tests.Agents
                 Directory.Delete(root, true);
             }
         }
-    }
-
-    [CollectionDefinition("AppDomain unload", DisableParallelization = true)]
-    public sealed class AppDomainUnloadCollection
-    {
     }
 }

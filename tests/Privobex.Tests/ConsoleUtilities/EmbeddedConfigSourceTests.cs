@@ -16,6 +16,7 @@ namespace Privobex.Tests.ConsoleUtilities
     /// Each case runs in its own application domain, whose configuration file holds the app
     /// settings of the case, so the factories' one-time choice does not leak between tests.
     /// </summary>
+    [Collection("AppDomain unload")]
     public class EmbeddedConfigSourceTests
     {
         private static readonly string[] FactoryKeys = { "DataFactoryType", "AgentFactoryType", "UserContextFactoryType" };
