@@ -52,7 +52,7 @@ namespace Privobex.BuildMaster.Templating
                 if (opn < mth.Groups["op"].Captures.Count)
                 {
                     var opcapture = mth.Groups["op"].Captures[opn++];
-                    while (operatorStack.Count > 0 && Array.IndexOf(Precedence, opcapture.Value) < Array.IndexOf(Precedence, operatorStack.Peek()))
+                    while (operatorStack.Count > 0 && Array.IndexOf(Precedence, operatorStack.Peek()) <= Array.IndexOf(Precedence, opcapture.Value))
                     {
                         postfix.Add(new ExpressionElement { Value = operatorStack.Pop(), IsOperator = true });
                     }

@@ -113,7 +113,7 @@ namespace Privobex.Ssh.SshNet
                 if (modifiedTime != null)
                     attrs.LastWriteTime = modifiedTime.Value;
                 if (mode != null)
-                    attrs.SetPermissions((short)mode.Value.OctalValue);
+                    attrs.SetPermissions((short)mode.Value.DecimalValue);
 
                 this.client.SetAttributes(path, attrs);
             }

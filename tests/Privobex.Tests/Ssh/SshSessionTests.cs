@@ -84,6 +84,26 @@ namespace Privobex.Tests.Ssh
         [SshServerTheory]
         [InlineData(SshLibrary.Libssh2)]
         [InlineData(SshLibrary.SshNet)]
+        public async Task SetFileInfoSetsTheMode(SshLibrary library)
+        {
+            SshSession.Library = library;
+            var path = "/tmp/privobex-mode-" + Guid.NewGuid().ToString("N");
+            using (var session = await SshSession.ConnectAsync(Server.Host, Server.PrivateKey))
+            {
+                using (await session.Sftp.OpenAsync(path, FileAccess.Write, FileMode.Create))
+                {
+                }
+
+                await session.Sftp.SetFileInfoAsync(path, null, PosixFileMode.FromDecimal(640));
+                var result = await session.ExecuteCommandAsync("stat -c %a " + path + "; rm " + path, CancellationToken.None);
+
+                Assert.Equal(new[] { "640" }, result.Output);
+            }
+        }
+
+        [SshServerTheory]
+        [InlineData(SshLibrary.Libssh2)]
+        [InlineData(SshLibrary.SshNet)]
         public async Task WrongPasswordFailsWithSshException(SshLibrary library)
         {
             SshSession.Library = library;

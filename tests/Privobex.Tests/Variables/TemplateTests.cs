@@ -12,6 +12,7 @@ namespace Privobex.Tests.Variables
         [InlineData("@{Items}[%Item%]##", "[a][b]")]
         [InlineData("%Items.Item% %Name&H%", "a &lt;b&gt;")]
         [InlineData("%Missing% is 100%%", "%Missing% is 100%")]
+        [InlineData("+{}2+3*4## +{}2*3+4## +{}8-3-2##", "14 10 3")]
         public void ProcessReplacesColumnsOfTheDataSet(string text, string expected)
         {
             var people = new DataTable("People");
