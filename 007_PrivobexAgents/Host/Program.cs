@@ -1,4 +1,5 @@
 using Privobex.Agents.Hosting;
+using Privobex.BuildMaster.Extensibility;
 
 namespace Privobex.Agents.Host
 {
@@ -8,6 +9,12 @@ namespace Privobex.Agents.Host
     /// </summary>
     public static class Program
     {
-        public static int Main(string[] args) => HostedAgentProcess.Run(args, () => { });
+        public static int Main(string[] args) => HostedAgentProcess.Run(args, InitializeExtensions);
+
+        private static void InitializeExtensions()
+        {
+            ExtensionsManager.SetEnvironmentConfiguration(HostedAgentProcess.ExtensionsPath, HostedAgentProcess.ExtensionsTempPath);
+            ExtensionsManager.WaitForInitialization();
+        }
     }
 }
