@@ -7,17 +7,30 @@
 //   Users_CreateOrUpdateUser, Users_CreateOrUpdateGroup, Users_DeleteUser, Users_DeleteGroup,
 //   Users_GetUser, Users_GetUsers, Users_GetGroups, Users_SetPassword,
 //   UserDirectories_GetDirectories, UserDirectories_CreateOrUpdateDirectory, Security_AddNamedUser,
-//   Security_GetNamedUsers
+//   Security_GetNamedUsers, Security_CreateOrUpdateRole, Security_GetRoles, Security_AddPrivilege,
+//   Security_GetPrivileges, Users_ValidateLogin
 //   LogMessages_AddMessage, LogMessages_GetMessages
 //   Rafts_CreateOrUpdateRaft, Rafts_GetRaft, Rafts_GetRafts, Rafts_CreateOrUpdateRaftItem,
 //   Rafts_GetRaftItems, Rafts_GetRaftItemsAccessibleToApplication, Rafts_GetRaftItemVersions,
 //   Rafts_DeleteRaftItem, Rafts_DeleteRaftItemVersion, Rafts_RenameRaftItem
-//   Builds_CreateBuild, Builds_GetBuildById
+//   Releases_CreateOrUpdateRelease, Releases_GetReleaseSlim
+//   Builds_CreateBuild, Builds_GetBuildById, Builds_GetBuild
 //   Artifacts_CreateOrReplaceArtifact, Artifacts_GetArtifact, Artifacts_GetArtifactByBuildId,
 //   AdminEdit_PurgeArtifact
+//   Servers_CreateOrUpdateServer, Servers_GetServer, Servers_GetServers, Servers_SearchServers,
+//   ServerRoles_CreateOrUpdateServerRole, ServerRoles_GetServerRoles,
+//   Environments_CreateOrUpdateEnvironment, Environments_GetEnvironments,
+//   Credentials_CreateOrUpdateCredential, Credentials_GetCredentials
+//   Variables_CreateOrUpdateVariable, Variables_GetVariablesAccessibleFromScope
+// It starts with the rows a new database's install creates: the built-in user directory (id 1)
+// and the Default raft.
 // Each call's changes stand at once; a transaction that is rolled back does not undo them.
 // Any other procedure throws a NotSupportedException that names it. Group lists (@Groups_Xml,
-// @Users_Xml) are read as <Groups><Group Name="..."/></Groups> and <Users><User Name="..."/></Users>.
+// @Users_Xml) are read as <Groups><Group Name="..."/></Groups> and <Users><User Name="..."/></Users>;
+// id lists (@*Ids_Csv) and a role's @Tasks_Csv as comma-separated ids. The stand-in holds no task
+// catalogue (Tasks), no anonymous role, no system variable and no password of the older form (none
+// of the procedures it answers writes one), so role tasks carry no name or scopeable indicators and
+// Users_ValidateLogin validates no one.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,7 +39,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Xml.Linq;
 using Privobex.BuildMaster.Data;
+using Privobex.BuildMaster.Extensibility.UserDirectories;
 using Privobex.Data;
+using Privobex.Extensibility.RaftRepositories;
+using Privobex.Serialization;
 
 namespace Privobex.Stubs.Database
 {
@@ -37,6 +53,16 @@ namespace Privobex.Stubs.Database
     {
         private static readonly object sync = new object();
         private static readonly Dictionary<string, DataTable> tables = new Dictionary<string, DataTable>();
+
+        static InMemoryDataFactory()
+        {
+            Insert<Tables.UserDirectories>("UserDirectory_Id", r =>
+            {
+                r["UserDirectory_Name"] = "Built-In";
+                r["UserDirectory_Configuration"] = Persistence.SerializeToPersistedObjectXml(new BuiltInDirectory());
+            });
+            Insert<Tables.Rafts>("Raft_Id", r => r["Raft_Name"] = RaftRepository2.DefaultName);
+        }
 
         public override void ValidateConnection()
         {
@@ -144,12 +170,12 @@ namespace Privobex.Stubs.Database
                                 r["LegacyPassword_Indicator"] = YNIndicator.No.ToString();
                         });
                         if (call["@Groups_Xml"] != null)
-                            SetMembers("User_Name", (string)call["@User_Name"], "Group_Name", Names((string)call["@Groups_Xml"]));
+                            SetMembers<Tables.UserGroups>("User_Name", (string)call["@User_Name"], "Group_Name", Names((string)call["@Groups_Xml"]));
                         break;
                     case "Users_CreateOrUpdateGroup":
                         Upsert<Tables.Groups>(r => Same(r["Group_Name"], call["@Group_Name"]), r => r["Group_Name"] = call["@Group_Name"]);
                         if (call["@Users_Xml"] != null)
-                            SetMembers("Group_Name", (string)call["@Group_Name"], "User_Name", Names((string)call["@Users_Xml"]));
+                            SetMembers<Tables.UserGroups>("Group_Name", (string)call["@Group_Name"], "User_Name", Names((string)call["@Users_Xml"]));
                         break;
                     case "Users_DeleteUser":
                         Delete<Tables.Users>(r => Same(r["User_Name"], call["@User_Name"]));
@@ -207,6 +233,39 @@ namespace Privobex.Stubs.Database
                     case "Security_GetNamedUsers":
                         Select<Tables.NamedUsers>(result, r => true);
                         break;
+                    case "Security_CreateOrUpdateRole":
+                        if (call["@Role_Id"] == null)
+                            call["@Role_Id"] = Insert<Tables.Roles>("Role_Id", r => { });
+                        foreach (var r in Rows<Tables.Roles>(r => Same(r["Role_Id"], call["@Role_Id"])))
+                        {
+                            r["Role_Name"] = Db(call["@Role_Name"]);
+                            r["Role_Description"] = Db(call["@Role_Description"]);
+                        }
+                        if (call["@Tasks_Csv"] != null)
+                            SetMembers<Tables.RoleTasks_Extended>("Role_Id", call["@Role_Id"], "Task_Id", Ids((string)call["@Tasks_Csv"]));
+                        break;
+                    case "Security_GetRoles":
+                        Select<Tables.Roles>(result, r => true);
+                        Select<Tables.RoleTasks_Extended>(result, r => true);
+                        break;
+                    case "Security_AddPrivilege":
+                        if (call["@Privilege_Id"] == null)
+                            call["@Privilege_Id"] = Insert<Tables.Privileges_Extended>("Privilege_Id", r => { });
+                        foreach (var r in Rows<Tables.Privileges_Extended>(r => Same(r["Privilege_Id"], call["@Privilege_Id"])))
+                        {
+                            foreach (var name in new[] { "UserDirectory_Id", "Principal_Name", "PrincipalType_Code", "Role_Id", "ApplicationGroup_Id", "Application_Id", "Environment_Id", "PrivilegeType_Code" })
+                                r[name] = Db(call["@" + name]);
+                            r["Role_Name"] = ColumnOf<Tables.Roles>("Role", call["@Role_Id"]);
+                            r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
+                            r["Environment_Name"] = ColumnOf<Tables.Environments_Extended>("Environment", call["@Environment_Id"]);
+                        }
+                        break;
+                    case "Security_GetPrivileges":
+                        Select<Tables.Privileges_Extended>(result, r => Same(r["UserDirectory_Id"], call["@UserDirectory_Id"]) && (call["@PrincipalType_Code"] == null || Same(r["PrincipalType_Code"], call["@PrincipalType_Code"])));
+                        break;
+                    case "Users_ValidateLogin":
+                        call["@Validated_Indicator"] = YNIndicator.No.ToString();
+                        break;
 
                     case "LogMessages_AddMessage":
                         Insert<Tables.LogMessages_Extended>("LogMessage_Id", r =>
@@ -215,7 +274,7 @@ namespace Privobex.Stubs.Database
                                 r[name] = Db(call["@" + name]);
                             r["Message_Level"] = call["@Message_Level"] ?? 0;
                             r["Logged_Date"] = DateTime.UtcNow;
-                            r["Application_Name"] = Rows<Tables.Applications_Extended>(a => Same(a["Application_Id"], call["@Application_Id"])).Select(a => a["Application_Name"]).FirstOrDefault() ?? DBNull.Value;
+                            r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
                             if (r["ShowNotification_Indicator"] is DBNull)
                                 r["ShowNotification_Indicator"] = YNIndicator.No.ToString();
                         });
@@ -308,11 +367,35 @@ namespace Privobex.Stubs.Database
                             r["Release_Id"] = Db(call["@Release_Id"]);
                             r["Build_Number"] = Db(call["@Build_Number"]);
                             r["Pipeline_Name"] = Db(call["@Pipeline_Name"]);
-                            r["Application_Name"] = Rows<Tables.Applications_Extended>(a => Same(a["Application_Id"], call["@Application_Id"])).Select(a => a["Application_Name"]).FirstOrDefault() ?? DBNull.Value;
+                            r["Release_Number"] = Rows<Tables.Releases_Slim>(x => Same(x["Release_Id"], call["@Release_Id"])).Select(x => x["Release_Number"]).FirstOrDefault() ?? DBNull.Value;
+                            r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
                         });
                         break;
                     case "Builds_GetBuildById":
                         Select<Tables.Builds_Extended>(result, r => Same(r["Build_Id"], call["@Build_Id"]));
+                        break;
+                    case "Builds_GetBuild":
+                        Select<Tables.Builds_Extended>(result, r => Same(r["Application_Id"], call["@Application_Id"]) && Same(r["Release_Number"], call["@Release_Number"]) && Same(r["Build_Number"], call["@Build_Number"]));
+                        break;
+                    case "Releases_CreateOrUpdateRelease":
+                        {
+                            var release = Rows<Tables.Releases_Slim>(r => Same(r["Application_Id"], call["@Application_Id"]) && Same(r["Release_Number"], call["@Release_Number"])).FirstOrDefault();
+                            if (release == null)
+                            {
+                                Insert<Tables.Releases_Slim>("Release_Id", r =>
+                                {
+                                    r["Application_Id"] = Db(call["@Application_Id"]);
+                                    r["Release_Number"] = Db(call["@Release_Number"]);
+                                    r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
+                                    release = r;
+                                });
+                            }
+                            foreach (var name in new[] { "Pipeline_Name", "Target_Date", "Release_Name", "ReleaseTemplate_Name" })
+                                release[name] = Db(call["@" + name]);
+                        }
+                        break;
+                    case "Releases_GetReleaseSlim":
+                        Select<Tables.Releases_Slim>(result, r => Same(r["Application_Id"], call["@Application_Id"]) && Same(r["Release_Number"], call["@Release_Number"]));
                         break;
 
                     case "Artifacts_CreateOrReplaceArtifact":
@@ -343,6 +426,95 @@ namespace Privobex.Stubs.Database
                         Delete<Tables.BuildArtifacts_Extended>(r => Same(r["Build_Id"], call["@Build_Id"]) && Same(r["Artifact_Name"], call["@Artifact_Name"]));
                         break;
 
+                    case "Servers_CreateOrUpdateServer":
+                        call["@Server_Id"] = Save<Tables.Servers>("Server", call, r =>
+                        {
+                            r["Agent_Configuration"] = call["@Agent_Configuration"] ?? r["Agent_Configuration"];
+                            r["Active_Indicator"] = call["@Active_Indicator"] ?? Or(r["Active_Indicator"], "Y");
+                            r["Restricted_Indicator"] = call["@Restricted_Indicator"] ?? Or(r["Restricted_Indicator"], "N");
+                            r["LogServerErrors_Indicator"] = call["@LogServerErrors_Indicator"] ?? Or(r["LogServerErrors_Indicator"], "N");
+                        });
+                        if (call["@EnvironmentIds_Csv"] != null)
+                            SetMembers<Tables.EnvironmentServers_Extended>("Server_Id", call["@Server_Id"], "Environment_Id", Ids((string)call["@EnvironmentIds_Csv"]));
+                        if (call["@ServerRoleIds_Csv"] != null)
+                            SetMembers<Tables.ServerRoleServers>("Server_Id", call["@Server_Id"], "ServerRole_Id", Ids((string)call["@ServerRoleIds_Csv"]));
+                        break;
+                    case "Servers_GetServer":
+                        Refresh();
+                        Select<Tables.Servers>(result, r => Same(r["Server_Id"], call["@Server_Id"]));
+                        Select<Tables.Environments_Extended>(result, r => Linked<Tables.EnvironmentServers_Extended>("Environment_Id", r["Environment_Id"], call["@Server_Id"]));
+                        Select<Tables.ServerRoles_Extended>(result, r => Linked<Tables.ServerRoleServers>("ServerRole_Id", r["ServerRole_Id"], call["@Server_Id"]));
+                        break;
+                    case "Servers_GetServers":
+                        Add<Tables.Servers>(result, Rows<Tables.Servers>(r => Same(call["@IncludeInactive_Indicator"], "Y") || Same(r["Active_Indicator"], "Y")).OrderBy(r => (string)r["Server_Name"], StringComparer.OrdinalIgnoreCase));
+                        break;
+                    case "Servers_SearchServers":
+                        {
+                            Refresh();
+                            var servers = Rows<Tables.Servers>(r => (call["@Has_ServerRole_Id"] == null || Linked<Tables.ServerRoleServers>("ServerRole_Id", call["@Has_ServerRole_Id"], r["Server_Id"]))
+                                && (call["@In_Environment_Id"] == null || Linked<Tables.EnvironmentServers_Extended>("Environment_Id", call["@In_Environment_Id"], r["Server_Id"])));
+                            Add<Tables.Servers>(result, servers);
+                            Select<Tables.ServerRoleServers>(result, r => servers.Any(x => Same(x["Server_Id"], r["Server_Id"])));
+                            Select<Tables.EnvironmentServers_Extended>(result, r => servers.Any(x => Same(x["Server_Id"], r["Server_Id"])));
+                        }
+                        break;
+                    case "ServerRoles_CreateOrUpdateServerRole":
+                        call["@ServerRole_Id"] = Save<Tables.ServerRoles_Extended>("ServerRole", call, r => { });
+                        if (call["@ServerIds_Csv"] != null)
+                            SetMembers<Tables.ServerRoleServers>("ServerRole_Id", call["@ServerRole_Id"], "Server_Id", Ids((string)call["@ServerIds_Csv"]));
+                        break;
+                    case "ServerRoles_GetServerRoles":
+                        Refresh();
+                        Add<Tables.ServerRoles_Extended>(result, Rows<Tables.ServerRoles_Extended>(r => true).OrderBy(r => (string)r["ServerRole_Name"], StringComparer.OrdinalIgnoreCase));
+                        break;
+                    case "Environments_CreateOrUpdateEnvironment":
+                        call["@Environment_Id"] = Save<Tables.Environments_Extended>("Environment", call, r =>
+                        {
+                            r["Parent_Environment_Id"] = Db(call["@Parent_Environment_Id"]);
+                            r["Active_Indicator"] = call["@Active_Indicator"] ?? Or(r["Active_Indicator"], "Y");
+                            r["Display_Sequence"] = call["@Display_Sequence"] ?? Or(r["Display_Sequence"], Rows<Tables.Environments_Extended>(e => true).Select(e => e["Display_Sequence"]).OfType<int>().DefaultIfEmpty(0).Max() + 1);
+                        });
+                        if (call["@ServerIds_Csv"] != null)
+                            SetMembers<Tables.EnvironmentServers_Extended>("Environment_Id", call["@Environment_Id"], "Server_Id", Ids((string)call["@ServerIds_Csv"]));
+                        break;
+                    case "Environments_GetEnvironments":
+                        Refresh();
+                        Add<Tables.Environments_Extended>(result, Rows<Tables.Environments_Extended>(r => Same(call["@IncludeInactive_Indicator"], "Y") || Same(r["Active_Indicator"], "Y")).OrderBy(r => (int)r["Display_Sequence"]));
+                        break;
+
+                    case "Credentials_CreateOrUpdateCredential":
+                        call["@Credential_Id"] = Save<Tables.Credentials_Extended>("Credential", call, r =>
+                        {
+                            foreach (var name in new[] { "Environment_Id", "Application_Id", "LegacyResourceCredentialType_Name", "Configuration_Xml" })
+                                r[name] = Db(call["@" + name]);
+                            r["AllowFunctionAccess_Indicator"] = call["@AllowFunctionAccess_Indicator"] ?? Or(r["AllowFunctionAccess_Indicator"], "N");
+                            r["Environment_Name"] = ColumnOf<Tables.Environments_Extended>("Environment", call["@Environment_Id"]);
+                            r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
+                        });
+                        break;
+                    case "Credentials_GetCredentials":
+                        Select<Tables.Credentials_Extended>(result, r => true);
+                        break;
+
+                    case "Variables_CreateOrUpdateVariable":
+                        {
+                            var scope = new[] { "Environment_Id", "ServerRole_Id", "Server_Id", "ApplicationGroup_Id", "Application_Id", "Deployable_Id" };
+                            var variable = call["@Variable_Id"] != null
+                                ? Rows<Tables.Variables>(r => Same(r["Variable_Id"], call["@Variable_Id"])).FirstOrDefault()
+                                : Rows<Tables.Variables>(r => Same(r["Variable_Name"], call["@Variable_Name"]) && scope.All(c => SameScope(r[c], call["@" + c]))).FirstOrDefault();
+                            if (variable == null)
+                                Insert<Tables.Variables>("Variable_Id", r => variable = r);
+                            foreach (var name in scope.Concat(new[] { "Variable_Name", "ValueType_Code", "Variable_Value" }))
+                                variable[name] = Db(call["@" + name]);
+                            variable["Sensitive_Indicator"] = call["@Sensitive_Indicator"] ?? YNIndicator.No.ToString();
+                            variable["EvaluateVariables_Indicator"] = call["@EvaluateVariables_Indicator"] ?? YNIndicator.No.ToString();
+                            call["@Variable_Id"] = variable["Variable_Id"];
+                        }
+                        break;
+                    case "Variables_GetVariablesAccessibleFromScope":
+                        Select<Tables.Variables>(result, r => (call["@Variable_Name"] == null || Same(r["Variable_Name"], call["@Variable_Name"])) && Accessible(r, call));
+                        break;
+
                     default:
                         throw new NotSupportedException("The database stand-in does not answer the stored procedure " + storedProcName + ".");
                 }
@@ -368,7 +540,7 @@ namespace Privobex.Stubs.Database
                 {
                     foreach (var name in new[] { "Raft_Id", "RaftItemType_Code", "RaftItem_Name", "Application_Id" })
                         r[name] = Db(call["@" + name]);
-                    r["Application_Name"] = Rows<Tables.Applications_Extended>(a => Same(a["Application_Id"], call["@Application_Id"])).Select(a => a["Application_Name"]).FirstOrDefault() ?? DBNull.Value;
+                    r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
                     item = r;
                 });
             }
@@ -401,14 +573,15 @@ namespace Privobex.Stubs.Database
         }
 
         /// <summary>
-        /// Makes the members of one user or group exactly the given names.
+        /// Makes the members of one owner (user, group, role, server, environment) in a link table
+        /// exactly the given ones.
         /// </summary>
-        private static void SetMembers(string ownerColumn, string owner, string memberColumn, IEnumerable<string> members)
+        private static void SetMembers<TRow>(string ownerColumn, object owner, string memberColumn, IEnumerable<object> members)
         {
-            Delete<Tables.UserGroups>(r => Same(r[ownerColumn], owner));
+            Delete<TRow>(r => Same(r[ownerColumn], owner));
             foreach (var member in members)
             {
-                Insert<Tables.UserGroups>(null, r =>
+                Insert<TRow>(null, r =>
                 {
                     r[ownerColumn] = owner;
                     r[memberColumn] = member;
@@ -419,6 +592,102 @@ namespace Privobex.Stubs.Database
         private static IEnumerable<string> Names(string xml)
         {
             return XElement.Parse(xml).Elements().Select(e => (string)e.Attribute("Name")).ToList();
+        }
+
+        private static IEnumerable<object> Ids(string csv)
+        {
+            return csv.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(id => (object)int.Parse(id.Trim())).ToList();
+        }
+
+        /// <summary>
+        /// A column (by default {prefix}_Name) of the row whose {prefix}_Id is the id; null when none.
+        /// </summary>
+        private static object ColumnOf<TRow>(string prefix, object id, string column = null)
+        {
+            return Rows<TRow>(r => Same(r[prefix + "_Id"], id)).Select(r => r[column ?? prefix + "_Name"]).FirstOrDefault() ?? DBNull.Value;
+        }
+
+        private static object Or(object column, object value) => column is DBNull ? value : column;
+
+        /// <summary>
+        /// Creates or updates a row of a table keyed by {prefix}_Id and named by {prefix}_Name: the
+        /// row of the id given (none when it does not exist), else the row of the name, else a new
+        /// one; fill sets its other columns. Returns its id.
+        /// </summary>
+        private static object Save<TRow>(string prefix, Call call, Action<DataRow> fill)
+        {
+            var id = call["@" + prefix + "_Id"];
+            var row = Rows<TRow>(r => id != null ? Same(r[prefix + "_Id"], id) : Same(r[prefix + "_Name"], call["@" + prefix + "_Name"])).FirstOrDefault();
+            if (row == null && id != null)
+                return id;
+            if (row == null)
+                Insert<TRow>(prefix + "_Id", r => row = r);
+
+            row[prefix + "_Name"] = call["@" + prefix + "_Name"] ?? row[prefix + "_Name"];
+            fill(row);
+            return row[prefix + "_Id"];
+        }
+
+        /// <summary>
+        /// Whether a link table joins the owner (in column) to the server.
+        /// </summary>
+        private static bool Linked<TLink>(string column, object owner, object serverId)
+        {
+            return Rows<TLink>(l => Same(l[column], owner) && Same(l["Server_Id"], serverId)).Any();
+        }
+
+        /// <summary>
+        /// Brings up to date the columns that environments, server roles and environment-server
+        /// links take from other rows.
+        /// </summary>
+        private static void Refresh()
+        {
+            foreach (var e in Rows<Tables.Environments_Extended>(r => true))
+            {
+                e["Parent_Environment_Name"] = ColumnOf<Tables.Environments_Extended>("Environment", e["Parent_Environment_Id"]);
+                e["Parent_Display_Sequence"] = ColumnOf<Tables.Environments_Extended>("Environment", e["Parent_Environment_Id"], "Display_Sequence");
+                e["Servers_Count"] = Rows<Tables.EnvironmentServers_Extended>(l => Same(l["Environment_Id"], e["Environment_Id"])).Count();
+            }
+
+            foreach (var role in Rows<Tables.ServerRoles_Extended>(r => true))
+            {
+                var servers = Rows<Tables.ServerRoleServers>(l => Same(l["ServerRole_Id"], role["ServerRole_Id"])).Select(l => l["Server_Id"]).ToList();
+                role["Servers_Count"] = servers.Count;
+                role["Environments_Count"] = Rows<Tables.EnvironmentServers_Extended>(l => servers.Any(s => Same(s, l["Server_Id"]))).Select(l => (int)l["Environment_Id"]).Distinct().Count();
+            }
+
+            foreach (var link in Rows<Tables.EnvironmentServers_Extended>(r => true))
+            {
+                link["Environment_Name"] = ColumnOf<Tables.Environments_Extended>("Environment", link["Environment_Id"]);
+                link["Environment_Active_Indicator"] = ColumnOf<Tables.Environments_Extended>("Environment", link["Environment_Id"], "Active_Indicator");
+                link["Server_Name"] = ColumnOf<Tables.Servers>("Server", link["Server_Id"]);
+                link["Agent_Configuration"] = ColumnOf<Tables.Servers>("Server", link["Server_Id"], "Agent_Configuration");
+                link["Server_Active_Indicator"] = ColumnOf<Tables.Servers>("Server", link["Server_Id"], "Active_Indicator");
+                link["Server_Restricted_Indicator"] = ColumnOf<Tables.Servers>("Server", link["Server_Id"], "Restricted_Indicator");
+            }
+        }
+
+        /// <summary>
+        /// Whether a variable is accessible from the scope asked for: each scope column it has set
+        /// is that scope's; with ExpandRolesAndEnvironments, an environment's variable is also
+        /// accessible from the environments below it and from its servers, a server role's from
+        /// its servers.
+        /// </summary>
+        private static bool Accessible(DataRow variable, Call call)
+        {
+            bool expand = Same(call["@ExpandRolesAndEnvironments_Indicator"], "Y");
+            var serverId = call["@Server_Id"];
+            bool Is(string column, Func<object, bool> expanded) => variable[column] is DBNull || Same(variable[column], call["@" + column]) || (expand && expanded(variable[column]));
+
+            return Is("Environment_Id", e => Linked<Tables.EnvironmentServers_Extended>("Environment_Id", e, serverId) || Ancestors(call["@Environment_Id"]).Any(a => Same(a, e)))
+                && Is("ServerRole_Id", role => Linked<Tables.ServerRoleServers>("ServerRole_Id", role, serverId))
+                && new[] { "Server_Id", "ApplicationGroup_Id", "Application_Id", "Deployable_Id" }.All(c => Is(c, _ => false));
+        }
+
+        private static IEnumerable<object> Ancestors(object environmentId)
+        {
+            for (var id = ColumnOf<Tables.Environments_Extended>("Environment", environmentId, "Parent_Environment_Id"); !(id is DBNull); id = ColumnOf<Tables.Environments_Extended>("Environment", id, "Parent_Environment_Id"))
+                yield return id;
         }
 
         private static object Db(object value) => value ?? DBNull.Value;

@@ -3,6 +3,7 @@ using System.Linq;
 using Privobex.BuildMaster;
 using Privobex.BuildMaster.Data;
 using Privobex.BuildMaster.Extensibility.UserDirectories;
+using Privobex.BuildMaster.Web.Security;
 using Privobex.Data;
 using Privobex.Serialization;
 using Xunit;
@@ -57,6 +58,12 @@ namespace Privobex.Tests.Database
 
             Assert.IsType<BuiltInDirectory>(Factory.CreateUserDirectory(id));
             Assert.Null(Factory.CreateUserDirectory(id + 1000));
+        }
+
+        [Fact]
+        public void NewDatabaseHoldsTheBuiltInDirectory()
+        {
+            Assert.IsType<BuiltInDirectory>(UserContext.GetUserDirectory(BuildMasterConfig.Web.UserDirectoryId));
         }
 
         private static string NewName(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -81,6 +81,25 @@ namespace Privobex.Tests.Database
             }
         }
 
+        [Fact]
+        public void ItemOfABareNameLandsInTheDefaultRaft()
+        {
+            var appName = NewName();
+            var appId = DB.Applications_CreateApplication(appName).Value;
+            var id = RaftItemId.Parse(RaftItemType.Script, new Privobex.BuildMaster.ApplicationId(appId, appName), "deploy");
+            using (var raft = Factory.CreateApplicationRaft(id.ApplicationId))
+            {
+                raft.WriteRaftItem(id.ItemType, id.ItemName, Encoding.UTF8.GetBytes("echo app"));
+                raft.Commit(null);
+            }
+
+            using (var raft = Factory.CreateApplicationRaft(id.ApplicationId))
+            {
+                Assert.Equal(RaftRepository2.DefaultName, raft.RaftName);
+                Assert.Equal("echo app", raft.GetRaftItem(RaftItemType.Script, "deploy", null).ReadAllText());
+            }
+        }
+
         private static string CreateRaft()
         {
             var name = NewName();
