@@ -234,13 +234,7 @@ namespace Privobex.Stubs.Database
                         Select<Tables.NamedUsers>(result, r => true);
                         break;
                     case "Security_CreateOrUpdateRole":
-                        if (call["@Role_Id"] == null)
-                            call["@Role_Id"] = Insert<Tables.Roles>("Role_Id", r => { });
-                        foreach (var r in Rows<Tables.Roles>(r => Same(r["Role_Id"], call["@Role_Id"])))
-                        {
-                            r["Role_Name"] = Db(call["@Role_Name"]);
-                            r["Role_Description"] = Db(call["@Role_Description"]);
-                        }
+                        call["@Role_Id"] = Save<Tables.Roles>("Role", call, r => r["Role_Description"] = Db(call["@Role_Description"]));
                         if (call["@Tasks_Csv"] != null)
                             SetMembers<Tables.RoleTasks_Extended>("Role_Id", call["@Role_Id"], "Task_Id", Ids((string)call["@Tasks_Csv"]));
                         break;
@@ -367,7 +361,7 @@ namespace Privobex.Stubs.Database
                             r["Release_Id"] = Db(call["@Release_Id"]);
                             r["Build_Number"] = Db(call["@Build_Number"]);
                             r["Pipeline_Name"] = Db(call["@Pipeline_Name"]);
-                            r["Release_Number"] = Rows<Tables.Releases_Slim>(x => Same(x["Release_Id"], call["@Release_Id"])).Select(x => x["Release_Number"]).FirstOrDefault() ?? DBNull.Value;
+                            r["Release_Number"] = ColumnOf<Tables.Releases_Slim>("Release", call["@Release_Id"], "Release_Number");
                             r["Application_Name"] = ColumnOf<Tables.Applications_Extended>("Application", call["@Application_Id"]);
                         });
                         break;
