@@ -1,3 +1,4 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Privobex.Agents.PowerShell")]
+[assembly: InternalsVisibleTo("BuildMaster")]

@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -12,9 +13,9 @@ namespace Privobex.Serialization
 {
     /// <summary>
     /// A compact binary serializer for the objects sent to and from agents. Primitives, strings,
-    /// arrays, lists, dictionaries and <see cref="SlimSerializableAttribute"/> classes are written
-    /// directly; other [Serializable] objects (such as exceptions) go through the BinaryFormatter.
-    /// Every value is read back without reading past its own end of the stream.
+    /// arrays, lists, dictionaries, lazy values and <see cref="SlimSerializableAttribute"/>
+    /// classes are written directly; other [Serializable] objects (such as exceptions) go through
+    /// the BinaryFormatter. Every value is read back without reading past its own end of the stream.
     /// </summary>
     public static class SlimBinaryFormatter
     {
@@ -43,6 +44,7 @@ namespace Privobex.Serialization
         private const byte TypeTag = 22;
         private const byte ListTag = 23;
         private const byte DictionaryTag = 24;
+        private const byte LazyTag = 25;
         private const byte FormatterTag = 30;
 
         private static readonly ConcurrentDictionary<Type, FieldInfo[]> slimFields = new ConcurrentDictionary<Type, FieldInfo[]>();
@@ -246,6 +248,14 @@ namespace Privobex.Serialization
                 foreach (var item in array)
                     WriteValue(writer, item);
             }
+            else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Lazy<>))
+            {
+                // Written as its value, as .NET Framework's BinaryFormatter does; Mono's Lazy<T>
+                // holds a helper that can't be serialized.
+                writer.Write(LazyTag);
+                WriteTypeName(writer, type);
+                WriteValue(writer, type.GetProperty("Value").GetValue(value));
+            }
             else if (IsSlimSerializable(type))
             {
                 writer.Write(SlimObjectTag);
@@ -348,6 +358,13 @@ namespace Privobex.Serialization
                         foreach (var field in GetSlimFields(type))
                             field.SetValue(instance, ReadValue(reader));
                         return instance;
+                    }
+                case LazyTag:
+                    {
+                        var type = ReadType(reader);
+                        var lazy = Activator.CreateInstance(type, Expression.Lambda(Expression.Constant(ReadValue(reader), type.GetGenericArguments()[0])).Compile());
+                        type.GetProperty("Value").GetValue(lazy);
+                        return lazy;
                     }
                 case ListTag:
                     {

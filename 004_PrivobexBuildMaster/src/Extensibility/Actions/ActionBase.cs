@@ -80,8 +80,10 @@ namespace Privobex.BuildMaster.Extensibility.Actions
         protected internal bool LogErrorsAsWarnings { get; internal set; }
 
         /// <summary>
-        /// Gets then execution context for this action.
+        /// Gets then execution context for this action. It stays behind when the action is sent to
+        /// an agent, which gets its own (a remote action's travels in its _RemoteContext).
         /// </summary>
+        [field: NonSerialized]
         public IActionExecutionContext Context { get; private set; }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using System;
-
 namespace Privobex.BuildMaster.Extensibility.Agents
 {
     /// <summary>
@@ -8,12 +6,11 @@ namespace Privobex.BuildMaster.Extensibility.Agents
     public abstract class BuildMasterAgent : AgentBase
     {
         /// <summary>
-        /// Creates the agent of the BuildMaster server's own machine, whose type ships in the
-        /// BuildMasterExtensions assembly.
+        /// Creates the agent of the machine that the code runs on.
         /// </summary>
         public static BuildMasterAgent CreateLocalAgent()
         {
-            return (BuildMasterAgent)Activator.CreateInstance(Type.GetType("Privobex.BuildMaster.Extensibility.Agents.Local.LocalAgent,BuildMasterExtensions", true));
+            return new Local.LocalAgent();
         }
     }
 }
