@@ -46,13 +46,14 @@ namespace Privobex.BuildMaster.Templating
             foreach (Capture symcapture in mth.Groups["sym"].Captures)
             {
                 // Operands go to the output in order, and operators are held on the stack
-                // according to their position in Precedence.
+                // according to their level in Precedence: "^", then "*" and "/", then "+" and "-",
+                // each level worked left to right.
                 postfix.Add(new ExpressionElement { Value = symcapture.Value, IsOperator = false });
 
                 if (opn < mth.Groups["op"].Captures.Count)
                 {
                     var opcapture = mth.Groups["op"].Captures[opn++];
-                    while (operatorStack.Count > 0 && Array.IndexOf(Precedence, operatorStack.Peek()) <= Array.IndexOf(Precedence, opcapture.Value))
+                    while (operatorStack.Count > 0 && (Array.IndexOf(Precedence, operatorStack.Peek()) + 1) / 2 <= (Array.IndexOf(Precedence, opcapture.Value) + 1) / 2)
                     {
                         postfix.Add(new ExpressionElement { Value = operatorStack.Pop(), IsOperator = true });
                     }

@@ -12,7 +12,7 @@ namespace Privobex.Tests.Variables
         [InlineData("@{Items}[%Item%]##", "[a][b]")]
         [InlineData("%Items.Item% %Name&H%", "a &lt;b&gt;")]
         [InlineData("%Missing% is 100%%", "%Missing% is 100%")]
-        [InlineData("+{}2+3*4## +{}2*3+4## +{}8-3-2##", "14 10 3")]
+        [InlineData("+{}2+3*4## +{}2*3+4## +{}8-3-2## +{}8-3+2## +{}10-2+3## +{}6/2*3##", "14 10 3 7 11 9")]
         public void ProcessReplacesColumnsOfTheDataSet(string text, string expected)
         {
             var people = new DataTable("People");
