@@ -67,7 +67,7 @@ namespace Privobex.Stubs.SqlServer
             try
             {
                 int position = 0;
-                while (sql.Substring(position).Trim().Length > 0)
+                while (!string.IsNullOrWhiteSpace(sql.Substring(position)))
                 {
                     Match match;
                     if ((match = SelectExtendedProperty.Match(sql, position)).Success)
@@ -173,9 +173,8 @@ namespace Privobex.Stubs.SqlServer
 
         private static DateTime? ParseDate(object value)
         {
+            // SQLite hands stored date/times to a function as text.
             DateTime date;
-            if (value is DateTime)
-                return (DateTime)value;
             if (value is string && DateTime.TryParse((string)value, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.RoundtripKind, out date))
                 return date;
             return null;
