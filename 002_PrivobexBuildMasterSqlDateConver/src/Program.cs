@@ -85,7 +85,7 @@ namespace Privobex.BuildMaster.SqlDateConverter
                     int offsetMinutes;
                     foreach (var offset in GetAdjustmentRanges(firstYearToAdjust, lastYearToAdjust))
                     {
-                        offsetMinutes = (int)(offset.Offset.TotalMinutes) + oldOffsetHours;
+                        offsetMinutes = (int)(offset.Offset.TotalMinutes) + oldOffsetHours * 60;
                         // Ranges with a zero net offset are left out, so their rows stay as they
                         // are.
                         if (offsetMinutes != 0)
@@ -93,7 +93,7 @@ namespace Privobex.BuildMaster.SqlDateConverter
                             // The stored offset is negated so that adding it with DATEADD turns
                             // local time into UTC. Dates use literal separators, so the text SQL
                             // Server parses does not depend on the current culture.
-                            sql.AppendFormat("INSERT INTO @TimeOffsets VALUES ('{0:yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff}', '{1:yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff}', {2})", offset.Start, offset.End, -((int)(offset.Offset.TotalMinutes) + oldOffsetHours));
+                            sql.AppendFormat("INSERT INTO @TimeOffsets VALUES ('{0:yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff}', '{1:yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff}', {2})", offset.Start, offset.End, -((int)(offset.Offset.TotalMinutes) + oldOffsetHours * 60));
                             sql.AppendLine();
                         }
                     }
@@ -164,30 +164,32 @@ namespace Privobex.BuildMaster.SqlDateConverter
                 }
                 else
                 {
-                    // Each year is split into three ranges: 1 January to daylight start, daylight
-                    // start to daylight end, and daylight end to the next 1 January.
+                    // Each year is split into three ranges at the two transitions. Daylight time
+                    // lies between daylight start and daylight end; when daylight end comes first
+                    // in the year, daylight time covers the first and last ranges instead.
                     var daylightStart = GetSpecificTransitionTime(adjustmentInfo.DaylightTransitionStart, year);
                     var daylightEnd = GetSpecificTransitionTime(adjustmentInfo.DaylightTransitionEnd, year);
+                    var inverted = daylightStart > daylightEnd;
                     
                     yield return new AdjustmentRange
                     {
                         Start = yearStart,
-                        End = daylightStart,
-                        Offset = tz.BaseUtcOffset
+                        End = inverted ? daylightEnd : daylightStart,
+                        Offset = inverted ? tz.BaseUtcOffset + adjustmentInfo.DaylightDelta : tz.BaseUtcOffset
                     };
                     
                     yield return new AdjustmentRange
                     {
-                         Start = daylightStart,
-                         End = daylightEnd,
-                         Offset = tz.BaseUtcOffset + adjustmentInfo.DaylightDelta
+                         Start = inverted ? daylightEnd : daylightStart,
+                         End = inverted ? daylightStart : daylightEnd,
+                         Offset = inverted ? tz.BaseUtcOffset : tz.BaseUtcOffset + adjustmentInfo.DaylightDelta
                     };
                     
                     yield return new AdjustmentRange
                     {
-                         Start = daylightEnd,
+                         Start = inverted ? daylightStart : daylightEnd,
                          End = yearStart.AddYears(1),
-                         Offset = tz.BaseUtcOffset
+                         Offset = inverted ? tz.BaseUtcOffset + adjustmentInfo.DaylightDelta : tz.BaseUtcOffset
                     };
                 }
             }

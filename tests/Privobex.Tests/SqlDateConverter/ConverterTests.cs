@@ -29,16 +29,20 @@ namespace Privobex.Tests.SqlDateConverter
             File.Delete(this.databasePath);
         }
 
-        [Fact]
-        public void ConverterMovesRowsBeforeTheCutoffByTheLocalOffsetOnce()
+        [Theory]
+        [InlineData(Marker, 5)]
+        // The marker's old offset is in hours: an hour of it takes an hour off the move.
+        [InlineData("1;2012-06-01 00:00:00", 4)]
+        public void ConverterMovesRowsBeforeTheCutoffByTheLocalOffsetOnce(string marker, int hours)
         {
-            this.CreateDatabase(null);
+            this.CreateDatabase(null, marker);
             string output;
 
             Assert.Equal(0, this.RunConverter(out output));
             Assert.Matches(@"^Adjusting timestamps\. This may take a while\.\.\.\n\d+ rows affected\.\nAdjustment complete\.\n$", output);
-            // January in New York is UTC-5, so the row before the cutoff moves five hours on.
-            Assert.Equal(new[] { Dates[0].AddHours(5), Dates[1], Dates[2] }, this.ReadDates());
+            // January in New York is UTC-5, so with no old offset the row before the cutoff moves
+            // five hours on.
+            Assert.Equal(new[] { Dates[0].AddHours(hours), Dates[1], Dates[2] }, this.ReadDates());
             Assert.Null(this.ReadMarker());
 
             Assert.Equal(0, this.RunConverter(out output));
@@ -58,7 +62,7 @@ namespace Privobex.Tests.SqlDateConverter
             Assert.Equal(Marker, this.ReadMarker());
         }
 
-        private void CreateDatabase(string missingTable)
+        private void CreateDatabase(string missingTable, string marker = Marker)
         {
             var tables = XDocument.Load(typeof(Privobex.BuildMaster.SqlDateConverter.Program).Assembly.GetManifestResourceStream("Privobex.BuildMaster.SqlDateConverter.Tables.xml"));
             using (var connection = this.Connect())
@@ -66,7 +70,7 @@ namespace Privobex.Tests.SqlDateConverter
                 foreach (var table in tables.Root.Elements("table").Where(t => (string)t.Attribute("name") != missingTable))
                     Execute(connection, $"CREATE TABLE [{(string)table.Attribute("name")}] ({string.Join(", ", table.Elements("column").Select(c => $"[{(string)c}] DATETIME"))})");
                 Execute(connection, "CREATE TABLE ExtendedProperties (Name TEXT, Value TEXT)");
-                Execute(connection, "INSERT INTO ExtendedProperties VALUES ('BM4_Utc', @p0)", Marker);
+                Execute(connection, "INSERT INTO ExtendedProperties VALUES ('BM4_Utc', @p0)", marker);
                 foreach (var date in Dates)
                     Execute(connection, "INSERT INTO Applications (CreatedOn_Date) VALUES (@p0)", date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             }
