@@ -158,7 +158,7 @@ namespace Privobex.BuildMaster
                 else if (a.rawId > 0)
                     return a.rawId == b.Id;
                 else
-                    return a.rawName != null && a.rawName.Equals(b.rawName, StringComparison.OrdinalIgnoreCase);
+                    return b.rawId == a.Id;
             }
             else
                 return false;

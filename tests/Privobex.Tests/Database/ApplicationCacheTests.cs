@@ -3,6 +3,7 @@ using System.Linq;
 using Privobex.BuildMaster;
 using Privobex.BuildMaster.Data;
 using Xunit;
+using ApplicationId = Privobex.BuildMaster.ApplicationId;
 
 namespace Privobex.Tests.Database
 {
@@ -21,6 +22,9 @@ namespace Privobex.Tests.Database
             Assert.Equal(name, ApplicationCache.GetApplication(id).Application_Name);
             Assert.Equal(id, ApplicationCache.GetApplication(name.ToUpperInvariant()).Application_Id);
             Assert.Contains(ApplicationCache.GetApplications(), a => a.Application_Id == id);
+            // An id-only and a name-only value of the application are equal either way round.
+            Assert.True(new ApplicationId(id) == new ApplicationId(name));
+            Assert.True(new ApplicationId(name) == new ApplicationId(id));
         }
 
         [Fact]
