@@ -415,7 +415,7 @@ namespace Privobex.BuildMaster.Artifacts
         }
         private string GetLegacyRelativeArtifactPath()
         {
-            return $@"{this.ApplicationId}\{this.ReleaseNumber}\{this.BuildNumber}\{this.DeployableId ?? 0}\{this.Name}.zip";
+            return $@"{this.ApplicationId ?? 0}\{this.ReleaseNumber ?? "0"}\{this.BuildNumber}\{this.DeployableId ?? 0}\{this.Name}.zip";
         }
         private static string EscapeArtifactName(string name)
         {

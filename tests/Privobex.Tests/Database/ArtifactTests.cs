@@ -44,6 +44,16 @@ namespace Privobex.Tests.Database
         }
 
         [Fact]
+        public void LegacyPathArtifactOfABuildWithNoReleaseIsOpened()
+        {
+            var buildId = CreateBuild();
+            Artifact.CreateArtifact(buildId, null, null, "site", new MemoryStream(Encoding.UTF8.GetBytes("zip 1")), false, true);
+
+            using (var reader = new StreamReader(Artifact.GetArtifact(buildId, "site").Open()))
+                Assert.Equal("zip 1", reader.ReadToEnd());
+        }
+
+        [Fact]
         public void ArtifactIsReplacedOnlyWithOverwrite()
         {
             var buildId = CreateBuild();
