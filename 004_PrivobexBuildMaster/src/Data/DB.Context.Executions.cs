@@ -434,7 +434,7 @@ namespace Privobex.BuildMaster.Data
                 // 1) after execution.
                 var parameters = new GenericDbParameter[] { 
 					new GenericDbParameter("@Execution_Id", DbType.Int32, 0, ParameterDirection.Input, Execution_Id), 
-					new GenericDbParameter("@Scope_Sequence", DbType.Int32, 0, ParameterDirection.Input, Scope_Sequence), 
+					new GenericDbParameter("@Scope_Sequence", DbType.Int32, 0, ParameterDirection.InputOutput, Scope_Sequence), 
 					new GenericDbParameter("@Parent_Scope_Sequence", DbType.Int32, 0, ParameterDirection.Input, Parent_Scope_Sequence), 
 					new GenericDbParameter("@Scope_Name", DbType.Binary, -1, ParameterDirection.Input, Scope_Name), 
 					new GenericDbParameter("@Start_Date", DbType.DateTime, 0, ParameterDirection.Input, Start_Date), 
@@ -467,7 +467,7 @@ namespace Privobex.BuildMaster.Data
                 // position 1.
                 var parameters = new GenericDbParameter[] {
                     new GenericDbParameter("@Execution_Id", DbType.Int32, 0, ParameterDirection.Input, Execution_Id),
-                    new GenericDbParameter("@Scope_Sequence", DbType.Int32, 0, ParameterDirection.Input, Scope_Sequence),
+                    new GenericDbParameter("@Scope_Sequence", DbType.Int32, 0, ParameterDirection.InputOutput, Scope_Sequence),
                     new GenericDbParameter("@Parent_Scope_Sequence", DbType.Int32, 0, ParameterDirection.Input, Parent_Scope_Sequence),
                     new GenericDbParameter("@Scope_Name", DbType.Binary, -1, ParameterDirection.Input, Scope_Name),
                     new GenericDbParameter("@Start_Date", DbType.DateTime, 0, ParameterDirection.Input, Start_Date),
