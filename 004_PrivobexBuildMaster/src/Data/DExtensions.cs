@@ -76,6 +76,9 @@ namespace Privobex.BuildMaster.Data
                 var properties = typeof(T).GetProperties();
                 foreach (var property in properties)
                 {
+                    if (property.GetSetMethod() == null)
+                        continue;
+
                     il.Emit(OpCodes.Dup);
                     il.Emit(OpCodes.Ldarg_0);
                     il.Emit(OpCodes.Ldstr, property.Name);
