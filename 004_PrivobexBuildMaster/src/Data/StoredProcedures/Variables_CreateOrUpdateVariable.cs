@@ -9,7 +9,7 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
         {
             // A null Application_Id is passed through as a nullable value.
             this.AddParam("@Application_Id", DbType.Int32, 0, ParameterDirection.Input, Application_Id);
-            this.AddParam("@Variable_Name", DbType.AnsiString, 20, ParameterDirection.Input, Variable_Name);
+            this.AddParam("@Variable_Name", DbType.AnsiString, 50, ParameterDirection.Input, Variable_Name);
             // A size of -1 sends the configuration and the default value as unlimited-length text.
             this.AddParam("@Variable_Configuration", DbType.AnsiString, -1, ParameterDirection.Input, Variable_Configuration);
             this.AddParam("@DefaultValue_Text", DbType.AnsiString, -1, ParameterDirection.Input, DefaultValue_Text);
