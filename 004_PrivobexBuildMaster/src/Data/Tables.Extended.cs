@@ -502,13 +502,12 @@ namespace Privobex.BuildMaster.Data
         public class BuildTestResults_TestGroupResults : IBuildData
         {
             /// <summary>
-            /// Returns null through IBuildData even though the Release_Id column is present. Code
-            /// reading the release through the interface must not depend on it here.
+            /// Returns the Release_Id column through IBuildData.
             /// </summary>
-            int? IBuildData.Release_Id => null;
+            int? IBuildData.Release_Id => this.Release_Id;
 
             /// <summary>
-            /// Application_Name is also null through IBuildData; this row carries no name column.
+            /// Application_Name is null through IBuildData; this row carries no name column.
             /// </summary>
             string IBuildData.Application_Name => null;
 
