@@ -113,13 +113,14 @@ namespace Privobex.BuildMaster.Extensibility.Actions
                 var o = this.GetType().GetCustomAttribute<ObsoleteAttribute>();
                 if (o != null)
                 {
-                    // An obsolete attribute marked as error only logs an error; execution still
-                    // proceeds.
+                    // An obsolete attribute marked as error logs an error and the action is not
+                    // executed.
                     if (o.IsError)
                     {
                         this.LogError("This action has been deprecated and cannot be used.");
                         if (!string.IsNullOrEmpty(o.Message))
                             this.LogError(o.Message);
+                        return false;
                     }
                     else
                     {
