@@ -32,8 +32,8 @@ namespace Privobex.BuildMaster.Extensibility.Actions
         /// the <see cref="Provider"/> available to it.</remarks>
         protected override void Execute()
         {
-            // Throws NullReferenceException when the concrete class has no DisplayName attribute.
-            this.LogInformation("Executing {0}...", this.GetType().GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>().DisplayName);
+            // Falls back to the type name when the concrete class has no DisplayName attribute.
+            this.LogInformation("Executing {0}...", this.GetType().GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>()?.DisplayName ?? this.GetType().Name);
             this.ExecuteProviderBasedAction();
         }
 
