@@ -97,7 +97,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
                     // otherwise kill the task
                     foreach (var command in PendingCommands)
                     {
-                        if (command.RemoteAction._ExecutionId == executionId)
+                        if (command.RemoteAction._ExecutionId == executionId && !command.Token.IsCancellationRequested)
                             command.Token.Cancel();
                     }
                 }
