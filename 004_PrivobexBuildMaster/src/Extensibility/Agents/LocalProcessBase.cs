@@ -195,7 +195,7 @@ namespace Privobex.BuildMaster.Extensibility.Agents
         {
             if (!this.disposed)
             {
-                if (this.runProcessTask != null)
+                if (this.runProcessTask != null && this.runProcessTask.IsCompleted)
                     this.runProcessTask.Dispose();
 
                 if (this.process != null)
