@@ -62,6 +62,9 @@ namespace Privobex.BuildMaster.Extensibility.Variables
                 .GetAwaiter()
                 .GetResult();
 
+            if (result == null)
+                return this.ToString();
+
             return result.ToString();
         }
 
