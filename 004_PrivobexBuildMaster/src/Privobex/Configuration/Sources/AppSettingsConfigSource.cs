@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Web.Configuration;
 
 namespace Privobex.Configuration.Sources
 {
@@ -22,7 +23,18 @@ namespace Privobex.Configuration.Sources
         /// </summary>
         public void WriteConfigValue(string scope, string key, string value)
         {
-            ConfigurationManager.AppSettings[scope + "." + key] = value;
+            var config = WebConfigurationManager.OpenWebConfiguration("~");
+            var settings = config.AppSettings.Settings;
+            if (settings[scope + "." + key] == null)
+            {
+                settings.Add(scope + "." + key, value);
+            }
+            else
+            {
+                settings[scope + "." + key].Value = value;
+            }
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
         }
     }
 }
