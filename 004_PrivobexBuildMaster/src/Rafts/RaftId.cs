@@ -38,7 +38,7 @@ namespace Privobex.BuildMaster.Rafts
         /// An ID that cannot be resolved (0) converts to null.
         /// </summary>
         public static implicit operator int?(RaftId id) => AH.NullIf(id.Id, 0);
-        public static implicit operator string(RaftId id) => id.name;
+        public static implicit operator string(RaftId id) => id.Name;
 
         /// <summary>
         /// A positive stored ID is used directly; otherwise the ID is looked up by name, and 0
