@@ -296,10 +296,12 @@ namespace Privobex.BuildMaster.Rafts
             if ((object)a == null || (object)b == null)
                 return false;
 
-            // The raft is not compared, so the same type, application and name in two rafts count
-            // as equal; names compare without regard to case.
+            // An application's items lie in its raft, so the raft is compared only for global
+            // items, by name, as ToAppRelativeId tells them apart; names compare without regard
+            // to case.
             return a.ItemType == b.ItemType
                 && a.ApplicationId == b.ApplicationId
+                && (a.ApplicationId.IsNotGlobal || string.Equals(a.RaftId.Name, b.RaftId.Name, StringComparison.OrdinalIgnoreCase))
                 && string.Equals(a.ItemName, b.ItemName, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -349,7 +351,7 @@ namespace Privobex.BuildMaster.Rafts
             int result;
 
             // Sort order is item type, then application, then name ignoring case; the raft plays
-            // no part, matching Equals.
+            // no part.
             result = a.ItemType.CompareTo(b.ItemType);
             if (result != 0)
                 return result;

@@ -56,12 +56,13 @@ namespace Privobex.Tests.Extensibility
         }
 
         [Fact]
-        public void EqualityIgnoresTheRaftAndTheCaseOfTheName()
+        public void EqualityComparesTheRaftOfGlobalItemsAndIgnoresTheCaseOfTheName()
         {
             var id = RaftItemId.Parse("A::global::Module::deploy");
 
-            Assert.True(id == RaftItemId.Parse("B::global::Module::DEPLOY"));
-            Assert.Equal(id.GetHashCode(), RaftItemId.Parse("B::global::Module::DEPLOY").GetHashCode());
+            Assert.True(id == RaftItemId.Parse("a::global::Module::DEPLOY"));
+            Assert.Equal(id.GetHashCode(), RaftItemId.Parse("a::global::Module::DEPLOY").GetHashCode());
+            Assert.False(id == RaftItemId.Parse("B::global::Module::deploy"));
             Assert.False(id == RaftItemId.Parse("A::global::Script::deploy"));
             Assert.True(id.CompareTo(RaftItemId.Parse("A::global::Module::zeta")) < 0);
             Assert.True(id.CompareTo(RaftItemId.Parse("A::global::ReleasePlan::zeta")) > 0);
