@@ -66,25 +66,8 @@ namespace Privobex.BuildMaster.Web
                     var exceptionType = soap.Detail.SelectSingleNode("ExeptionType/text()").Value;
                     var exceptionMessage = soap.Detail.SelectSingleNode("ExceptionMessage/text()").Value;
                     var exceptionTrace = soap.Detail.SelectSingleNode("ExceptionTrace/text()").Value;
-                    var exceptionB64 = soap.Detail.SelectSingleNode("ExceptionB64/text()").Value;
 
-                    Exception serialized = null;
-                    try
-                    {
-                        serialized = Persistence.DeserializeFromBase64String(exceptionB64) as Exception;
-                    }
-                    catch
-                    {
-                    }
-
-                    if (serialized != null)
-                    {
-                        return serialized;
-                    }
-                    else
-                    {
-                        return new UnwrappableException(exceptionMessage, exceptionTrace, exceptionType);
-                    }
+                    return new UnwrappableException(exceptionMessage, exceptionTrace, exceptionType);
                 }
             }
             catch (Exception ex2)

@@ -9,13 +9,14 @@ namespace Privobex.Tests.BuildMaster
     public sealed class SoapExceptionWrapperTests
     {
         [Fact]
-        public void WrappedExceptionUnwrapsToTheOriginal()
+        public void WrappedExceptionUnwrapsToItsTypeAndMessage()
         {
             var soap = Assert.IsType<SoapException>(SoapExceptionWrapper.WrapException(Thrown(new InvalidOperationException("Agent is offline."))));
 
-            var unwrapped = SoapExceptionWrapper.UnwrapException(soap);
+            var unwrapped = Assert.IsType<UnwrappableException>(SoapExceptionWrapper.UnwrapException(soap));
 
-            Assert.Equal("Agent is offline.", Assert.IsType<InvalidOperationException>(unwrapped).Message);
+            Assert.Equal("Agent is offline.", unwrapped.Message);
+            Assert.Equal(typeof(InvalidOperationException).FullName, unwrapped.Source);
         }
 
         [Fact]
