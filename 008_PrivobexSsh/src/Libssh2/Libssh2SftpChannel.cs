@@ -489,7 +489,7 @@ namespace Privobex.Ssh.Libssh2
                     break;
 
                 case FileMode.CreateNew:
-                    flags |= NativeMethods.SftpFxf.Create | NativeMethods.SftpFxf.Truncate;
+                    flags |= NativeMethods.SftpFxf.Create | NativeMethods.SftpFxf.Exclusive;
                     break;
 
                 case FileMode.Create:

@@ -34,6 +34,7 @@ namespace Privobex.Ssh.Libssh2
             Append = 0x04,
             Create = 0x08,
             Truncate = 0x10,
+            Exclusive = 0x20,
             /// <summary>
             /// No flag: without Create the server opens only a file that already exists.
             /// </summary>

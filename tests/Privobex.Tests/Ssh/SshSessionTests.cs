@@ -59,6 +59,7 @@ namespace Privobex.Tests.Ssh
                 await sftp.CreateDirectoryAsync(folder);
                 using (var stream = await sftp.OpenAsync(folder + "/a.txt", FileAccess.Write, FileMode.Create))
                     stream.Write(content, 0, content.Length);
+                await Assert.ThrowsAnyAsync<Exception>(() => sftp.OpenAsync(folder + "/a.txt", FileAccess.Write, FileMode.CreateNew));
 
                 var listed = Assert.Single(await sftp.ListDirectoryAsync(folder));
                 Assert.Equal(folder + "/a.txt", listed.FullName);
