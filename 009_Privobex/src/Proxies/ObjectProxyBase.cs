@@ -221,7 +221,7 @@ namespace Privobex.Proxies
                 }
                 catch (Exception ex)
                 {
-                    ret = new ReturnMessage(ex, methodCallMessage);
+                    ret = new ReturnMessage(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex, methodCallMessage);
                     return ret;
                 }
             }
