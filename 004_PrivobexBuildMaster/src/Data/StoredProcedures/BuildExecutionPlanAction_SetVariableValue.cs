@@ -11,9 +11,9 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
         public BuildExecutionPlanAction_SetVariableValue(Int32? BuildExecution_PlanAction_Id, String Variable_Name, String Value_Text)
         {
             base.AddParam("@BuildExecution_PlanAction_Id", System.Data.DbType.Int32, 0, System.Data.ParameterDirection.Input, (object)BuildExecution_PlanAction_Id);
-            // Variable names are declared as ANSI strings of length 20, and the value text with
+            // Variable names are declared as ANSI strings of length 50, and the value text with
             // length -1.
-            base.AddParam("@Variable_Name", System.Data.DbType.AnsiString, 20, System.Data.ParameterDirection.Input, (object)Variable_Name);
+            base.AddParam("@Variable_Name", System.Data.DbType.AnsiString, 50, System.Data.ParameterDirection.Input, (object)Variable_Name);
             base.AddParam("@Value_Text", System.Data.DbType.AnsiString, -1, System.Data.ParameterDirection.Input, (object)Value_Text);
         }
         

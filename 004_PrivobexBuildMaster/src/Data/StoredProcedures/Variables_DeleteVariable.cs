@@ -8,8 +8,8 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
         public Variables_DeleteVariable(System.Nullable<System.Int32> Application_Id, System.String Variable_Name)
         {
             this.AddParam("@Application_Id", DbType.Int32, 0, ParameterDirection.Input, Application_Id);
-            // Variable names are sent as varchar(20), the same size used when creating them.
-            this.AddParam("@Variable_Name", DbType.AnsiString, 20, ParameterDirection.Input, Variable_Name);
+            // Variable names are sent as varchar(50), the same size used when creating them.
+            this.AddParam("@Variable_Name", DbType.AnsiString, 50, ParameterDirection.Input, Variable_Name);
         }
     }
 }
