@@ -63,9 +63,8 @@ namespace Privobex.BuildMaster.Extensibility.Actions.Database
         /// </summary>
         protected override void Execute()
         {
-            // The concrete type must carry a DisplayNameAttribute; its name is read without a null
-            // check.
-            this.LogInformation("Executing {0}...", this.GetType().GetCustomAttribute<DisplayNameAttribute>().DisplayName);
+            // Falls back to the type name when the concrete class has no DisplayName attribute.
+            this.LogInformation("Executing {0}...", this.GetType().GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? this.GetType().Name);
 
             // Provider must be set before the remote command runs, because ProcessRemoteCommand
             // uses it. The command name is never read.
