@@ -3,10 +3,13 @@ using System;
 namespace Privobex.BuildMaster.Extensibility.BuildImporters
 {
     /// <summary>
-    /// Binds a template to its importer type, which must have a parameterless constructor.
+    /// Base class of the templates that configure a build importer.
     /// </summary>
-    public abstract class BuildImporterTemplateBase<TImporter> : BuildImporterTemplateBase where TImporter : BuildImporterBase, new()
+    public abstract class BuildImporterTemplateBase
     {
-        public sealed override Type BuildImporterType => typeof(TImporter);
+        /// <summary>
+        /// Gets the type of the importer that this template configures.
+        /// </summary>
+        public abstract Type BuildImporterType { get; }
     }
 }
