@@ -33,13 +33,13 @@ namespace Privobex.Agents
             toExecute.Deserialize(data);
             return toExecute;
         }
-        private static object DuplicateResponse(object result, RemoteJob remoteJob, RemoteJob localJob)
+        private static object DuplicateResponse(object result, RemoteJob localJob, RemoteJob job)
         {
             var data = new MemoryStream();
-            remoteJob.SerializeResponse(data, result);
+            localJob.SerializeResponse(data, result);
             data.Position = 0;
 
-            return localJob.DeserializeResponse(data);
+            return job.DeserializeResponse(data);
         }
     }
 }
