@@ -165,11 +165,11 @@ namespace Privobex.Agents.Hosting
                     };
 
                     // Not awaited, so a slow command does not hold up reading later messages.
-                    this.ExecuteCommand2(sessionId, command);
+                    this.ExecuteCommandAndReply(sessionId, command);
                 }
             }
         }
-        private async void ExecuteCommand2(int sessionId, AgentCommand command)
+        private async void ExecuteCommandAndReply(int sessionId, AgentCommand command)
         {
             await Task.Yield();
             var responseStream = await this.commandDispatcher.ExecuteCommandAsync(command).ConfigureAwait(false);
