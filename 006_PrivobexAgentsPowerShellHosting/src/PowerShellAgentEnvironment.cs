@@ -167,16 +167,16 @@ namespace Privobex.Agents.PowerShell.Hosting
                 if (serializedCall == null)
                     throw new ArgumentNullException(nameof(serializedCall));
 
-                RemoteMethodSerializer.DeserializedMethod deserializer;
+                RemoteMethodSerializer.DeserializedMethod call;
                 using (var ms = new MemoryStream(serializedCall, writable: false))
-                using (var gzip = new DeflateStream(ms, CompressionMode.Decompress))
+                using (var deflate = new DeflateStream(ms, CompressionMode.Decompress))
                 {
-                    deserializer = RemoteMethodSerializer.Deserialize(gzip);
+                    call = RemoteMethodSerializer.Deserialize(deflate);
                 }
 
                 try
                 {
-                    var response = deserializer.Method.Invoke(deserializer.TargetObject, deserializer.Arguments);
+                    var response = call.Method.Invoke(call.TargetObject, call.Arguments);
 
                     using (var ms = new SlimMemoryStream())
                     {

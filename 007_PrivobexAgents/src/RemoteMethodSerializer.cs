@@ -64,15 +64,15 @@ namespace Privobex.Agents
 
             var type = Type.GetType(reader.ReadString(), true);
             var methodName = reader.ReadString();
-            var methodParams = new Type[SlimBinaryFormatter.ReadLength(reader.BaseStream)];
+            var parameterTypes = new Type[SlimBinaryFormatter.ReadLength(reader.BaseStream)];
 
-            for (int i = 0; i < methodParams.Length; i++)
+            for (int i = 0; i < parameterTypes.Length; i++)
             {
                 var paramTypeName = reader.ReadString();
-                methodParams[i] = Type.GetType(paramTypeName, true);
+                parameterTypes[i] = Type.GetType(paramTypeName, true);
             }
 
-            var method = type.GetMethod(methodName, BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, methodParams, null);
+            var method = type.GetMethod(methodName, BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, parameterTypes, null);
             if (method == null)
                 throw new ArgumentException();
 
@@ -107,8 +107,8 @@ namespace Privobex.Agents
                 else
                 {
                     stream.WriteByte(1);
-                    using (var gzipStream = new System.IO.Compression.DeflateStream(stream, System.IO.Compression.CompressionLevel.Fastest, true))
-                        buffer.CopyTo(gzipStream);
+                    using (var deflateStream = new System.IO.Compression.DeflateStream(stream, System.IO.Compression.CompressionLevel.Fastest, true))
+                        buffer.CopyTo(deflateStream);
                 }
             }
         }
@@ -123,8 +123,8 @@ namespace Privobex.Agents
             }
             else
             {
-                using (var buffer = new System.IO.Compression.DeflateStream(stream, System.IO.Compression.CompressionMode.Decompress, true))
-                    return SlimBinaryFormatter.Deserialize(buffer);
+                using (var deflateStream = new System.IO.Compression.DeflateStream(stream, System.IO.Compression.CompressionMode.Decompress, true))
+                    return SlimBinaryFormatter.Deserialize(deflateStream);
             }
         }
 
