@@ -180,15 +180,15 @@ namespace Privobex.BuildMaster.Extensibility.Actions
                         // whole by the catch below.
                         if (sqlEx.Errors.Cast<SqlError>().All(er => er.Number == 50000 && er.Message.StartsWith("50000`")))
                         {
-                            foreach (var oledbError in sqlEx.Errors.Cast<SqlError>())
+                            foreach (var sqlError in sqlEx.Errors.Cast<SqlError>())
                             {
                                 // Splits into at most 6 fields, so the last one keeps any further
                                 // backticks; empty fields are dropped, which shifts the positions
                                 // of later ones.
-                                var d = oledbError.Message.Split(new [] { '`' }, 6, StringSplitOptions.RemoveEmptyEntries);
-                                var severity = d.Length >= 4 ? d[3] : null;
-                                var procedure = d.Length >= 5 ? d[4] : null;
-                                var errorMessage = d.Length >= 6 ? d[5] : null;
+                                var fields = sqlError.Message.Split(new [] { '`' }, 6, StringSplitOptions.RemoveEmptyEntries);
+                                var severity = fields.Length >= 4 ? fields[3] : null;
+                                var procedure = fields.Length >= 5 ? fields[4] : null;
+                                var errorMessage = fields.Length >= 6 ? fields[5] : null;
                                 this.LogError("{0}.{1}: {2}", severity, procedure, errorMessage);    
                             }
                         }
@@ -388,14 +388,14 @@ namespace Privobex.BuildMaster.Extensibility.Actions
         /// </summary>
         private ExtensionConfigurerBase MungeExtensionConfigurer()
         {
-            var originalConfigurer = this.GetDefaultExtensionConfigurer();
+            var defaultConfigurer = this.GetDefaultExtensionConfigurer();
 
             if (this._ExtensionConfigurer != null)
             {
                 var extensionConfigurer = (ExtensionConfigurerBase)Persistence.DeserializeFromPersistedObjectXml(Persistence.SerializeToPersistedObjectXml(this._ExtensionConfigurer));
                 // Defaults are merged only when both configurers have the same type; otherwise the
                 // copy is returned as is.
-                if (extensionConfigurer.GetType() == originalConfigurer.GetType())
+                if (extensionConfigurer.GetType() == defaultConfigurer.GetType())
                 {
                     foreach (var p in Persistence.GetPersistentProperties(extensionConfigurer.GetType(), false))
                     {
@@ -404,7 +404,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
                         // values are kept as they are.
                         if (value == null || value as string == string.Empty)
                         {
-                            var defaultValue = p.GetValue(originalConfigurer, null);
+                            var defaultValue = p.GetValue(defaultConfigurer, null);
                             p.SetValue(extensionConfigurer, defaultValue, null);
                         }
                     }
@@ -413,7 +413,7 @@ namespace Privobex.BuildMaster.Extensibility.Actions
                 return extensionConfigurer;
             }
 
-            return originalConfigurer;
+            return defaultConfigurer;
         }
     }
 }
