@@ -13,7 +13,7 @@ namespace Privobex.Ssh
         /// Initializes a new instance of the <see cref="SftpException"/> class.
         /// </summary>
         public SftpException()
-            : base(-31)
+            : base(Libssh2.NativeMethods.LIBSSH2_ERROR_SFTP_PROTOCOL)
         {
         }
         /// <summary>
@@ -21,7 +21,7 @@ namespace Privobex.Ssh
         /// </summary>
         /// <param name="errorCode">SFTP error code associated with this exception.</param>
         public SftpException(int errorCode)
-            : base(-31)
+            : base(Libssh2.NativeMethods.LIBSSH2_ERROR_SFTP_PROTOCOL)
         {
             // SshErrorCode is always -31 for this type, so SFTP failures can be told apart from
             // other SSH errors while the server's code is kept here.
@@ -33,7 +33,7 @@ namespace Privobex.Ssh
         /// <param name="errorCode">SFTP error code associated with this exception.</param>
         /// <param name="message">Message associated with this exception.</param>
         public SftpException(int errorCode, string message)
-            : base(-31, message)
+            : base(Libssh2.NativeMethods.LIBSSH2_ERROR_SFTP_PROTOCOL, message)
         {
             this.SftpErrorCode = errorCode;
         }
@@ -42,7 +42,7 @@ namespace Privobex.Ssh
         /// </summary>
         /// <param name="message">Message associated with this exception.</param>
         public SftpException(string message)
-            : base(-31, message)
+            : base(Libssh2.NativeMethods.LIBSSH2_ERROR_SFTP_PROTOCOL, message)
         {
         }
         /// <summary>
