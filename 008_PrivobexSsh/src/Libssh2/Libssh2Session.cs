@@ -70,10 +70,10 @@ namespace Privobex.Ssh.Libssh2
         }
         public async Task DisconnectAsync(string reason)
         {
-            using (var reason2 = new MarshaledString(reason))
+            using (var marshaledReason = new MarshaledString(reason))
             using (var empty = new MarshaledString(""))
             {
-                await this.InvokeAsync(() => NativeMethods.libssh2_session_disconnect_ex(this.session, NativeMethods.DisconnectReason.ByApplication, reason2.Pointer, empty.Pointer), this.disposer.Token).ConfigureAwait(false);
+                await this.InvokeAsync(() => NativeMethods.libssh2_session_disconnect_ex(this.session, NativeMethods.DisconnectReason.ByApplication, marshaledReason.Pointer, empty.Pointer), this.disposer.Token).ConfigureAwait(false);
                 this.socket.Shutdown(SocketShutdown.Both);
             }
         }
@@ -106,33 +106,33 @@ namespace Privobex.Ssh.Libssh2
                 }
 
                 // execute command
-                using (var command2 = new MarshaledString(command))
+                using (var marshaledCommand = new MarshaledString(command))
                 {
-                    await this.InvokeAsync(() => NativeMethods.libssh2_channel_process_startup(channel, "exec", (uint)"exec".Length, command2.Pointer, command2.Length), linkedCancellationTokenSource.Token).ConfigureAwait(false);
+                    await this.InvokeAsync(() => NativeMethods.libssh2_channel_process_startup(channel, "exec", (uint)"exec".Length, marshaledCommand.Pointer, marshaledCommand.Length), linkedCancellationTokenSource.Token).ConfigureAwait(false);
 
                     // read output
                     var buffer = Marshal.AllocHGlobal(8192);
                     try
                     {
-                        int read, read2;
+                        int outputRead, errorRead;
                         var outputDecoder = new LineDecoder(outputDataReceived, Encoding.UTF8);
                         var errorDecoder = new LineDecoder(errorDataReceived, Encoding.UTF8);
 
                         do
                         {
-                            read = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 0, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
-                            if (read > 0 && outputDataReceived != null)
+                            outputRead = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 0, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
+                            if (outputRead > 0 && outputDataReceived != null)
                             {
-                                outputDecoder.Write(buffer, read);
+                                outputDecoder.Write(buffer, outputRead);
                             }
 
-                            read2 = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 1, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
-                            if (read2 > 0 && errorDataReceived != null)
+                            errorRead = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 1, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
+                            if (errorRead > 0 && errorDataReceived != null)
                             {
-                                errorDecoder.Write(buffer, read2);
+                                errorDecoder.Write(buffer, errorRead);
                             }
                         }
-                        while (read > 0 || read2 > 0);
+                        while (outputRead > 0 || errorRead > 0);
 
                         outputDecoder.Flush();
                         errorDecoder.Flush();
@@ -174,7 +174,7 @@ namespace Privobex.Ssh.Libssh2
 
         internal async Task ValidateCredentialsAsync(SshPrivateKeyCredentials credentials, CancellationToken cancellationToken)
         {
-            using (var userName2 = new MarshaledString(credentials.UserName))
+            using (var marshaledUserName = new MarshaledString(credentials.UserName))
             {
                 GCHandle? privateKeyHandle = null;
                 var passphraseHandle = credentials.Passphrase != null ? Marshal.SecureStringToGlobalAllocAnsi(credentials.Passphrase) : IntPtr.Zero;
@@ -184,8 +184,8 @@ namespace Privobex.Ssh.Libssh2
                     await this.InvokeAsync(
                         () => NativeMethods.libssh2_userauth_publickey_frommemory(
                             session: this.session,
-                            username: userName2.Pointer,
-                            username_len: new IntPtr(userName2.Length),
+                            username: marshaledUserName.Pointer,
+                            username_len: new IntPtr(marshaledUserName.Length),
                             publickeydata: IntPtr.Zero,
                             publickeydata_len: IntPtr.Zero,
                             privatekeydata: privateKeyHandle.Value.AddrOfPinnedObject(),

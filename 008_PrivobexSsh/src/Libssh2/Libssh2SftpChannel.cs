@@ -46,15 +46,15 @@ namespace Privobex.Ssh.Libssh2
 
             var flags = Convert(fileAccess, fileMode);
 
-            using (var mFileName = new MarshaledString(fileName))
+            using (var marshaledFileName = new MarshaledString(fileName))
             {
                 // The last argument 0 opens a file, where 1 opens a directory. The marshaled name
                 // must stay alive until the await finishes, so the call stays inside the using
                 // block.
                 var ptr = await this.session.InvokeHandleAsync(() => NativeMethods.libssh2_sftp_open_ex(
                     sftp,
-                    mFileName.Pointer,
-                    mFileName.Length,
+                    marshaledFileName.Pointer,
+                    marshaledFileName.Length,
                     flags,
                     permissions.OctalValue,
                     0
@@ -83,7 +83,7 @@ namespace Privobex.Ssh.Libssh2
 
             var files = new List<SftpFileInfo>();
 
-            using (var directoryName2 = new MarshaledString(directoryName))
+            using (var marshaledDirectoryName = new MarshaledString(directoryName))
             {
                 IntPtr ptr;
 
@@ -92,7 +92,7 @@ namespace Privobex.Ssh.Libssh2
                     // Opened with type 1, so the handle is a directory handle for readdir.
                     ptr = await this.session.InvokeHandleAsync(
                         () => NativeMethods.libssh2_sftp_open_ex(
-                            sftp, directoryName2.Pointer, directoryName2.Length, NativeMethods.SftpFxf.Read, 0, 1
+                            sftp, marshaledDirectoryName.Pointer, marshaledDirectoryName.Length, NativeMethods.SftpFxf.Read, 0, 1
                         ),
                         this.disposer.Token,
                         this.sftp).ConfigureAwait(false);
@@ -195,12 +195,12 @@ namespace Privobex.Ssh.Libssh2
                 throw new ObjectDisposedException("Libssh2SftpChannel");
 
             // A missing file is not an error, so deleting twice succeeds.
-            using (var fileName2 = new MarshaledString(fileName))
+            using (var marshaledFileName = new MarshaledString(fileName))
             {
                 try
                 {
                     await this.session.InvokeAsync(
-                        () => NativeMethods.libssh2_sftp_unlink_ex(this.sftp, fileName2.Pointer, fileName2.Length),
+                        () => NativeMethods.libssh2_sftp_unlink_ex(this.sftp, marshaledFileName.Pointer, marshaledFileName.Length),
                         this.disposer.Token,
                         this.sftp
                     ).ConfigureAwait(false);
@@ -221,10 +221,10 @@ namespace Privobex.Ssh.Libssh2
             if (string.IsNullOrEmpty(path))
                 throw new ArgumentNullException("path");
 
-            using (var path2 = new MarshaledString(path))
+            using (var marshaledPath = new MarshaledString(path))
             {
                 await this.session.InvokeAsync(
-                    () => NativeMethods.libssh2_sftp_mkdir_ex(this.sftp, path2.Pointer, path2.Length, mode.OctalValue),
+                    () => NativeMethods.libssh2_sftp_mkdir_ex(this.sftp, marshaledPath.Pointer, marshaledPath.Length, mode.OctalValue),
                     this.disposer.Token,
                     this.sftp
                 ).ConfigureAwait(false);
@@ -240,12 +240,12 @@ namespace Privobex.Ssh.Libssh2
                 throw new ArgumentNullException("path");
 
             // A missing directory is ignored, as in DeleteFileAsync.
-            using (var path2 = new MarshaledString(path))
+            using (var marshaledPath = new MarshaledString(path))
             {
                 try
                 {
                     await this.session.InvokeAsync(
-                        () => NativeMethods.libssh2_sftp_rmdir_ex(this.sftp, path2.Pointer, path2.Length),
+                        () => NativeMethods.libssh2_sftp_rmdir_ex(this.sftp, marshaledPath.Pointer, marshaledPath.Length),
                         this.disposer.Token,
                         this.sftp
                     ).ConfigureAwait(false);
@@ -297,7 +297,7 @@ namespace Privobex.Ssh.Libssh2
 
             var attrs = new byte[Marshal.SizeOf(typeof(NativeMethods.SFTP_ATTRIBUTES))];
 
-            using (var path2 = new MarshaledString(path))
+            using (var marshaledPath = new MarshaledString(path))
             {
                 var attrsHandle = GCHandle.Alloc(attrs, GCHandleType.Pinned);
 
@@ -308,8 +308,8 @@ namespace Privobex.Ssh.Libssh2
                     await this.session.InvokeAsync(
                         () => NativeMethods.libssh2_sftp_stat_ex(
                             this.sftp,
-                            path2.Pointer,
-                            path2.Length,
+                            marshaledPath.Pointer,
+                            marshaledPath.Length,
                             0,
                             attrsHandle.AddrOfPinnedObject()
                         ),
@@ -354,7 +354,7 @@ namespace Privobex.Ssh.Libssh2
             // other attributes untouched.
             var attrs = new byte[Marshal.SizeOf(typeof(NativeMethods.SFTP_ATTRIBUTES))];
 
-            using (var path2 = new MarshaledString(path))
+            using (var marshaledPath = new MarshaledString(path))
             {
                 var attrsHandle = GCHandle.Alloc(attrs, GCHandleType.Pinned);
 
@@ -389,8 +389,8 @@ namespace Privobex.Ssh.Libssh2
                     await this.session.InvokeAsync(
                         () => NativeMethods.libssh2_sftp_stat_ex(
                             this.sftp,
-                            path2.Pointer,
-                            path2.Length,
+                            marshaledPath.Pointer,
+                            marshaledPath.Length,
                             2,
                             attrsHandle.AddrOfPinnedObject()
                         ),
