@@ -1,4 +1,5 @@
 using System.Web;
+using Privobex.Web.PageFree;
 
 namespace Privobex.Web.Handlers
 {
@@ -33,8 +34,8 @@ namespace Privobex.Web.Handlers
 
             public void ProcessRequest(HttpContext context)
             {
-                // 301 Moved Permanently, else 307 Temporary Redirect (the codes of AlternateUrlAttribute.RedirectTypes).
-                context.Response.StatusCode = this.permanent ? 301 : 307;
+                // 301 Moved Permanently, else 307 Temporary Redirect.
+                context.Response.StatusCode = (int)(this.permanent ? AlternateUrlAttribute.RedirectTypes.Permanent : AlternateUrlAttribute.RedirectTypes.Temporary);
                 context.Response.RedirectLocation = this.url;
             }
         }
