@@ -625,9 +625,9 @@ namespace Privobex.BuildMaster
             [Description("The minimum log level to record in the diagnostics center. 0 is debug, 10 is info, 20 is warning, 30 is error.")]
             public static int MinimumLogLevel
             {
-                // When unset, the value is 20, which the description maps to warning, so debug and
-                // info entries are not recorded.
-                get => ReadInt32(nameof(MinimumLogLevel)) ?? 20;
+                // When unset, the value is that of warning, so debug and info entries are not
+                // recorded.
+                get => ReadInt32(nameof(MinimumLogLevel)) ?? (int)Privobex.Diagnostics.MessageLevel.Warning;
                 set => WriteValue(value, nameof(MinimumLogLevel));
             }
 
