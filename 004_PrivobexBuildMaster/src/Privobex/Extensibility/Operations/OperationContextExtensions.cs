@@ -40,8 +40,7 @@ namespace Privobex.Extensibility.Operations
                 var deployables = db.Releases_GetReleaseDeployables(null, bmContext.ReleaseId).ToList();
                 // Matching is on the DeployableInfo text form, ignoring case; when several match,
                 // the first in query order wins.
-                var deployable = deployables.Select(d => new { db = d, info = new DeployableInfo(d) }).Where(a => a.info.ToString().Equals(name, StringComparison.OrdinalIgnoreCase)).Select(a => a.info).FirstOrDefault();
-                return deployable;
+                return deployables.Select(d => new { db = d, info = new DeployableInfo(d) }).Where(a => a.info.ToString().Equals(name, StringComparison.OrdinalIgnoreCase)).Select(a => a.info).FirstOrDefault();
             }
         }
         /// <summary>
@@ -71,8 +70,7 @@ namespace Privobex.Extensibility.Operations
                 var deployables = db.Releases_GetReleaseDeployables(null, bmContext.ReleaseId).ToList();
                 // Only deployables belonging to the context's release are searched, so a
                 // deployable id from another release yields null.
-                var deployable = deployables.Select(d => new { db = d, info = new DeployableInfo(d) }).Where(a => a.info.DeployableId == bmContext.DeployableId).Select(a => a.info).FirstOrDefault();
-                return deployable;
+                return deployables.Select(d => new { db = d, info = new DeployableInfo(d) }).Where(a => a.info.DeployableId == bmContext.DeployableId).Select(a => a.info).FirstOrDefault();
             }
         }
     }
