@@ -160,7 +160,6 @@ namespace Privobex.Proxies
 
         private IMethodReturnMessage LocalExecute(IMethodCallMessage methodCallMessage)
         {
-            IMethodReturnMessage ret;
             object result = null;
 
             var mi = methodCallMessage.MethodBase;
@@ -221,15 +220,13 @@ namespace Privobex.Proxies
                 }
                 catch (Exception ex)
                 {
-                    ret = new ReturnMessage(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex, methodCallMessage);
-                    return ret;
+                    return new ReturnMessage(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex, methodCallMessage);
                 }
             }
 
             // Passing args back lets ref and out parameters, including the field value, reach the
             // caller.
-            ret = new ReturnMessage(result, args, args.Length, null, methodCallMessage);
-            return ret;
+            return new ReturnMessage(result, args, args.Length, null, methodCallMessage);
         }
     }
 
