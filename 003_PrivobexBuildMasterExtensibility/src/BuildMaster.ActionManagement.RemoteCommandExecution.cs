@@ -88,18 +88,18 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
 
         public Exception ToWrappedException()
         {
-            Exception z;
+            Exception wrapped;
 
             try
             {
-                z = (Exception)Util.Persistence.DeSerializeFromBase64String(this.innerb64);
+                wrapped = (Exception)Util.Persistence.DeSerializeFromBase64String(this.innerb64);
             }
             catch
             {
-                z = null;
+                wrapped = null;
             }
 
-            return z ?? (Exception)this;
+            return wrapped ?? this;
         }
 
         // Serialization code follows
@@ -171,12 +171,8 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
         /// </summary>
         public static bool IsEnabled() 
         {
-            bool z;
-            
             lock (lockObject)
-                z = _isEnabled;
-
-            return z;
+                return _isEnabled;
         }
         /// <summary>
         /// Enables remote command execution on this agent.
@@ -199,12 +195,8 @@ namespace Privobex.BuildMaster.Extensibility.Actions.RemoteCommandExecution
         /// </summary>
         public static RemoteExecutionStatus GetRemoteExecutionStatus()
         {
-            RemoteExecutionStatus z;
-            
             lock (lockObject)
-                z = executionStatus;
-            
-            return z;
+                return executionStatus;
         }
 
 
