@@ -126,7 +126,7 @@ namespace Privobex.Web.PageFree
                 {
                     // Only Permanent maps to a permanent redirect; Temporary gives a non-permanent
                     // one.
-                    return new RedirectHandler(ualt.CanonicalUrl, ualt.RedirectType == AlternateUrlAttribute.RedirectTypes.Permanent ? true : false)
+                    return new RedirectHandler(ualt.CanonicalUrl, ualt.RedirectType == AlternateUrlAttribute.RedirectTypes.Permanent)
                         .GetHttpHandler(args);
                 }
             }
