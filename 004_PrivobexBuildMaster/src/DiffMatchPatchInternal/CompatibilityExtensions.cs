@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace DiffMatchPathInternal
+namespace DiffMatchPatchInternal
 {
     /** @pjtargeted.exclude Compatibility class that exposes polyfill extension methods
      */
