@@ -51,10 +51,10 @@ namespace Privobex.Proxies
 
         /// <summary>
         /// The type has to be computed before the base constructor runs, so the null check happens
-        /// in ctor_GetType; the later check repeats it.
+        /// in GetProxiedType; the later check repeats it.
         /// </summary>
         protected ObjectProxyBase(T objectToProxy)
-            : this(ctor_GetType(objectToProxy))
+            : this(GetProxiedType(objectToProxy))
         {
             if (objectToProxy == null)
             {
@@ -67,7 +67,7 @@ namespace Privobex.Proxies
             this.ProxiedObject = (T)this.GetTransparentProxy();
         }
 
-        private static Type ctor_GetType(object objectToProxy)
+        private static Type GetProxiedType(object objectToProxy)
         {
             if (objectToProxy == null)
             {
@@ -169,7 +169,7 @@ namespace Privobex.Proxies
             // carrying the type name, field name and value in Args.
             if (mi.DeclaringType == typeof(object) && (mi.Name == "FieldGetter" || mi.Name == "FieldSetter"))
             {
-                var type = (string)methodCallMessage.Args[0];
+                var typeName = (string)methodCallMessage.Args[0];
                 var fieldName = (string)methodCallMessage.Args[1];
                 var value = methodCallMessage.Args[2];
 
@@ -178,7 +178,7 @@ namespace Privobex.Proxies
                 // since private fields are only found on their declaring type.
                 for (; currentType != null; currentType = currentType.BaseType)
                 {
-                    if (currentType.FullName.Equals(type))
+                    if (currentType.FullName.Equals(typeName))
                     {
                         break;
                     }
@@ -186,7 +186,7 @@ namespace Privobex.Proxies
 
                 if (currentType == null)
                 {
-                    throw new ProxyException(string.Format("Base Type '{0}' not found in '{1}'.", type, this.RealObject.GetType()));
+                    throw new ProxyException(string.Format("Base Type '{0}' not found in '{1}'.", typeName, this.RealObject.GetType()));
                 }
 
                 var fi = currentType.GetField(fieldName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
