@@ -23,15 +23,16 @@ namespace Privobex.Configuration.Sources
         /// </summary>
         public void WriteConfigValue(string scope, string key, string value)
         {
+            var name = scope + "." + key;
             var config = WebConfigurationManager.OpenWebConfiguration("~");
             var settings = config.AppSettings.Settings;
-            if (settings[scope + "." + key] == null)
+            if (settings[name] == null)
             {
-                settings.Add(scope + "." + key, value);
+                settings.Add(name, value);
             }
             else
             {
-                settings[scope + "." + key].Value = value;
+                settings[name].Value = value;
             }
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
