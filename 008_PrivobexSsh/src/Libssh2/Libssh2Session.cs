@@ -2,6 +2,7 @@ namespace Privobex.Ssh.Libssh2
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Net.Sockets;
     using System.Runtime.ConstrainedExecution;
     using System.Runtime.InteropServices;
@@ -53,6 +54,8 @@ namespace Privobex.Ssh.Libssh2
                 try
                 {
                     await session.HandshakeAsync(socket, cancellationToken).ConfigureAwait(false);
+                    if (host.HostKeyHash != null && !(await session.GetHostKeyHashAsync(host.HostKeyHash.Length == 16 ? NativeMethods.HostKeyHash.MD5 : NativeMethods.HostKeyHash.SHA1).ConfigureAwait(false)).SequenceEqual(host.HostKeyHash))
+                        throw new SshException("The host key of " + host + " does not match the expected hash.");
                     await credentials.ValidateAsync(session, cancellationToken).ConfigureAwait(false);
                     return session;
                 }
@@ -120,13 +123,13 @@ namespace Privobex.Ssh.Libssh2
 
                         do
                         {
-                            outputRead = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 0, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
+                            outputRead = await this.InvokeAsync(() => ReadChannel(channel, 0, buffer), linkedCancellationTokenSource.Token).ConfigureAwait(false);
                             if (outputRead > 0 && outputDataReceived != null)
                             {
                                 outputDecoder.Write(buffer, outputRead);
                             }
 
-                            errorRead = await this.InvokeAsync(() => NativeMethods.libssh2_channel_read_ex(channel, 1, buffer, new IntPtr(8192)), linkedCancellationTokenSource.Token).ConfigureAwait(false);
+                            errorRead = await this.InvokeAsync(() => ReadChannel(channel, 1, buffer), linkedCancellationTokenSource.Token).ConfigureAwait(false);
                             if (errorRead > 0 && errorDataReceived != null)
                             {
                                 errorDecoder.Write(buffer, errorRead);
@@ -143,7 +146,8 @@ namespace Privobex.Ssh.Libssh2
                     }
                 }
 
-                // get status code
+                // get status code, which the server may send after the end of the output
+                await this.InvokeAsync(() => NativeMethods.libssh2_channel_close(channel), linkedCancellationTokenSource.Token).ConfigureAwait(false);
                 int code;
                 code = NativeMethods.libssh2_channel_get_exit_status(channel);
                 status = code;
@@ -151,7 +155,8 @@ namespace Privobex.Ssh.Libssh2
             finally
             {
                 // free channel
-                await Task.Run(() => NativeMethods.libssh2_channel_free(channel)).ConfigureAwait(false);
+                if (channel != IntPtr.Zero)
+                    await this.InvokeAsync(() => NativeMethods.libssh2_channel_free(channel), CancellationToken.None).ConfigureAwait(false);
             }
             return status;
         }
@@ -379,6 +384,23 @@ namespace Privobex.Ssh.Libssh2
         {
             const string ChannelType = "session";
             return NativeMethods.libssh2_channel_open_ex(this.session, ChannelType, (uint)ChannelType.Length, 2097152u, 32768u, IntPtr.Zero, 0);
+        }
+        /// <summary>
+        /// Reads one stream of the channel; while it has nothing yet but data of the other stream
+        /// waits, it reads as empty, so that the other stream is read before it fills the window.
+        /// </summary>
+        private static int ReadChannel(IntPtr channel, int streamId, IntPtr buffer)
+        {
+            int read = NativeMethods.libssh2_channel_read_ex(channel, streamId, buffer, new IntPtr(8192));
+            if (read == NativeMethods.Libssh2ErrorEagain)
+            {
+                UIntPtr waiting;
+                NativeMethods.libssh2_channel_window_read_ex(channel, out waiting, IntPtr.Zero);
+                if (waiting != UIntPtr.Zero)
+                    return 0;
+            }
+
+            return read;
         }
         private IntPtr InitSftp()
         {

@@ -89,6 +89,10 @@ namespace Privobex.Ssh.Libssh2
         [DllImport(Libssh2)]
         public static extern int libssh2_channel_read_ex(IntPtr channel, int stream_id, IntPtr buf, IntPtr buflen);
         [DllImport(Libssh2)]
+        public static extern UIntPtr libssh2_channel_window_read_ex(IntPtr channel, out UIntPtr read_avail, IntPtr window_size_initial);
+        [DllImport(Libssh2)]
+        public static extern int libssh2_channel_close(IntPtr channel);
+        [DllImport(Libssh2)]
         public static extern int libssh2_channel_get_exit_status(IntPtr channel);
         [DllImport(Libssh2)]
         public static extern int libssh2_channel_free(IntPtr channel);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -14,13 +16,15 @@ namespace Privobex.Ssh.SshNet
     internal sealed class SshNetSession : SshSession
     {
         private readonly ConnectionInfo connectionInfo;
+        private readonly byte[] hostKeyHash;
         private readonly SshClient client;
         private readonly Lazy<SshNetSftpChannel> sftpChannel;
         private bool disposed;
 
-        private SshNetSession(ConnectionInfo connectionInfo, SshClient client)
+        private SshNetSession(ConnectionInfo connectionInfo, byte[] hostKeyHash, SshClient client)
         {
             this.connectionInfo = connectionInfo;
+            this.hostKeyHash = hostKeyHash;
             this.client = client;
             this.sftpChannel = new Lazy<SshNetSftpChannel>(this.CreateSftpChannel);
         }
@@ -31,11 +35,12 @@ namespace Privobex.Ssh.SshNet
         {
             var connectionInfo = new ConnectionInfo(host.HostName, host.Port, credentials.UserName, credentials.GetAuthenticationMethod());
             var client = new SshClient(connectionInfo);
+            CheckHostKey(client, host.HostKeyHash);
             try
             {
                 await Task.Run(() => client.Connect(), cancellationToken).ConfigureAwait(false);
                 cancellationToken.ThrowIfCancellationRequested();
-                return new SshNetSession(connectionInfo, client);
+                return new SshNetSession(connectionInfo, host.HostKeyHash, client);
             }
             catch (Renci.SshNet.Common.SshException ex)
             {
@@ -81,6 +86,16 @@ namespace Privobex.Ssh.SshNet
             }
         }
 
+        /// <summary>
+        /// Trusts the server only if its host key has the given MD5 (16 bytes) or SHA1 (20 bytes)
+        /// hash; with no hash, every host key is trusted.
+        /// </summary>
+        private static void CheckHostKey(BaseClient client, byte[] hostKeyHash)
+        {
+            if (hostKeyHash != null)
+                client.HostKeyReceived += (s, e) => e.CanTrust = (hostKeyHash.Length == 16 ? e.FingerPrint : SHA1.Create().ComputeHash(e.HostKey)).SequenceEqual(hostKeyHash);
+        }
+
         private static void WriteLines(string text, Action<string> lineDecoded)
         {
             var decoder = new LineDecoder(lineDecoded, Encoding.UTF8);
@@ -92,6 +107,7 @@ namespace Privobex.Ssh.SshNet
         private SshNetSftpChannel CreateSftpChannel()
         {
             var sftpClient = new SftpClient(this.connectionInfo);
+            CheckHostKey(sftpClient, this.hostKeyHash);
             sftpClient.Connect();
             return new SshNetSftpChannel(sftpClient);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -42,6 +43,10 @@ namespace Privobex.Tests.Ssh
                 Assert.Equal(new[] { "one", "two" }, result.Output);
                 Assert.Equal(new[] { "oops" }, result.Error);
                 Assert.Equal(3, result.ExitCode);
+
+                // Output larger than the channel's window, with no error output, comes through whole.
+                var large = await session.ExecuteCommandAsync("head -c 3000000 /dev/zero | tr '\\0' a | fold -w 100", new CancellationTokenSource(TimeSpan.FromSeconds(30)).Token);
+                Assert.Equal(30000, large.Output.Count);
             }
         }
 
@@ -99,6 +104,23 @@ namespace Privobex.Tests.Ssh
                 var result = await session.ExecuteCommandAsync("stat -c %a " + path + "; rm " + path, CancellationToken.None);
 
                 Assert.Equal(new[] { "640" }, result.Output);
+            }
+        }
+
+        [SshServerTheory]
+        [InlineData(SshLibrary.Libssh2)]
+        [InlineData(SshLibrary.SshNet)]
+        public async Task ConnectsOnlyToTheHostKeyOfTheGivenHash(SshLibrary library)
+        {
+            SshSession.Library = library;
+            var key = Convert.FromBase64String(File.ReadAllText(Environment.GetEnvironmentVariable("PRIVOBEX_SSH_HOST_KEY")).Split(' ')[1]);
+            foreach (var hash in new[] { MD5.Create().ComputeHash(key), SHA1.Create().ComputeHash(key) })
+            {
+                using (var session = await SshSession.ConnectAsync(new SshHostAddress(Server.Host.HostName, Server.Host.Port, hash), Server.PrivateKey))
+                    Assert.True((await session.Sftp.GetFileInfoAsync("/tmp")).IsDirectory);
+
+                hash[0] ^= 1;
+                await Assert.ThrowsAsync<SshException>(() => SshSession.ConnectAsync(new SshHostAddress(Server.Host.HostName, Server.Host.Port, hash), Server.PrivateKey));
             }
         }
 
