@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using Privobex.BuildMaster.Files;
 
 namespace Privobex.BuildMaster.Files
@@ -18,10 +19,21 @@ namespace Privobex.BuildMaster.Files
         {
             _FileHash = fileHash;
         }
+        protected ExtendedHashedFileEntryInfo(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            _FileHash = info.GetString("_FileHash");
+        }
 
         public string FileHash
         {
             get { return _FileHash; }
+        }
+
+        protected override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("_FileHash", _FileHash);
         }
     }
 }

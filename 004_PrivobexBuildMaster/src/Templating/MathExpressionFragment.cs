@@ -111,6 +111,8 @@ namespace Privobex.BuildMaster.Templating
                         result = arg1 * arg2;
                         break;
                     case "/":
+                        if (arg2 == 0)
+                            return "INVALID_EXPRESSION";
                         result = arg1 / arg2;
                         break;
                     default:
@@ -128,14 +130,16 @@ namespace Privobex.BuildMaster.Templating
         }
         private decimal ParseSymbol(string s, DataContext context)
         {
-            // "%col%" reads that column from the current row. A missing column counts as zero.
+            // "%col%" reads that column from the current row. A missing row or column counts as
+            // zero.
             if (s.Length > 2 && s.StartsWith("%") && s.EndsWith("%"))
             {
                 var columnName = s.Substring(1, s.Length - 2);
-                if (!context.CurrentDataRow.Table.Columns.Contains(columnName))
+                var row = context.CurrentDataRow;
+                if (row == null || !row.Table.Columns.Contains(columnName))
                     return decimal.Zero;
 
-                s = Util.CoalesceStr(context.CurrentDataRow[columnName]);
+                s = Util.CoalesceStr(row[columnName]);
             }
 
             if (string.IsNullOrEmpty(s))

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using Privobex.BuildMaster.Files;
 using Xunit;
 
@@ -52,6 +53,22 @@ namespace Privobex.Tests.Extensibility
 
             Assert.True(SystemEntryInfoComparer.NameOrdinalExtended.Equals(extended, new FileEntryInfo("a.txt", "/y/a.txt")));
             Assert.False(SystemEntryInfoComparer.NameOrdinalExtended.Equals(extended, new FileEntryInfo("b.txt", "/x/a.txt")));
+        }
+
+        [Fact]
+        public void ExtendedHashedEntrySerializesWithItsHash()
+        {
+            var entry = (ExtendedHashedFileEntryInfo)Activator.CreateInstance(typeof(ExtendedHashedFileEntryInfo), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { "a.txt", "/x/a.txt", 10L, Modified, FileAttributes.Normal, "abc123" }, null);
+            var formatter = new BinaryFormatter();
+            var stream = new MemoryStream();
+
+            formatter.Serialize(stream, entry);
+            stream.Position = 0;
+            var copy = (ExtendedHashedFileEntryInfo)formatter.Deserialize(stream);
+
+            Assert.Equal("/x/a.txt", copy.Path);
+            Assert.Equal(10, copy.Size);
+            Assert.Equal("abc123", copy.FileHash);
         }
 
         [Fact]
