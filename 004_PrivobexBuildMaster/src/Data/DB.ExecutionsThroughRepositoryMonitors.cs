@@ -559,12 +559,10 @@ namespace Privobex.BuildMaster.Data
             new Context(false).Releases_PurgeReleaseData(Application_Id, Release_Number);
         }
 
-        /// <returns>Returns: Nothing</returns>
-        public static void Releases_ReleaseExists(Int32? Application_Id, String Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
+        /// <returns>Returns: both indicators as the procedure sets them</returns>
+        public static (YNIndicator? ReleaseExists_Indicator, YNIndicator? NewerDeployedReleaseExists_Indicator) Releases_ReleaseExists(Int32? Application_Id, String Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
         {
-            // This method returns nothing, so both indicators are forwarded as inputs only.
-            // Callers get no existence result back from this wrapper.
-            new Context(false).Releases_ReleaseExists(Application_Id, Release_Number, ReleaseExists_Indicator, NewerDeployedReleaseExists_Indicator);
+            return new Context(false).Releases_ReleaseExists(Application_Id, Release_Number, ReleaseExists_Indicator, NewerDeployedReleaseExists_Indicator);
         }
 
         /// <returns>Returns: Nothing</returns>

@@ -317,13 +317,12 @@ namespace Privobex.BuildMaster.Data
             }
             /// <summary>
             /// Checks release existence for an application and release number; the two indicator
-            /// arguments are optional and default to null.
+            /// arguments are optional and default to null, and both are returned as the procedure
+            /// sets them.
             /// </summary>
-            public void Releases_ReleaseExists(int? Application_Id, string Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
+            public (YNIndicator? ReleaseExists_Indicator, YNIndicator? NewerDeployedReleaseExists_Indicator) Releases_ReleaseExists(int? Application_Id, string Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
             {
                 var procName = "Releases_ReleaseExists";
-                // Both indicators are InputOutput, yet this method returns void and the caller
-                // gets nothing back from the call itself.
                 var inputParameters = new GenericDbParameter[]
                 {
                     new GenericDbParameter("@Application_Id", DbType.Int32, 0, ParameterDirection.Input, Application_Id),
@@ -333,13 +332,14 @@ namespace Privobex.BuildMaster.Data
                 };
 
                 this.ExecuteNonQuery(procName, inputParameters);
+                return (inputParameters[2].GetValue<YNIndicator?>(), inputParameters[3].GetValue<YNIndicator?>());
             }
 
             /// <summary>
             /// Async twin of Releases_ReleaseExists, with the same one-character indicator
             /// parameters.
             /// </summary>
-            public Task Releases_ReleaseExistsAsync(int? Application_Id, string Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
+            public async Task<(YNIndicator? ReleaseExists_Indicator, YNIndicator? NewerDeployedReleaseExists_Indicator)> Releases_ReleaseExistsAsync(int? Application_Id, string Release_Number, YNIndicator? ReleaseExists_Indicator = null, YNIndicator? NewerDeployedReleaseExists_Indicator = null)
             {
                 var procName = "Releases_ReleaseExists";
                 var inputParameters = new GenericDbParameter[]
@@ -350,7 +350,8 @@ namespace Privobex.BuildMaster.Data
                     new GenericDbParameter("@NewerDeployedReleaseExists_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.InputOutput, NewerDeployedReleaseExists_Indicator?.ToString())
                 };
 
-                return this.ExecuteNonQueryAsync(procName, inputParameters);
+                await this.ExecuteNonQueryAsync(procName, inputParameters).ConfigureAwait(false);
+                return (inputParameters[2].GetValue<YNIndicator?>(), inputParameters[3].GetValue<YNIndicator?>());
             }
             /// <summary>
             /// Resequencing identifies the release by application and number; the new sequence is a

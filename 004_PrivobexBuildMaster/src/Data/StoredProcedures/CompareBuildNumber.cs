@@ -15,14 +15,19 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
         {
             // The application id is sent with the numbers, so the comparison is done per
             // application.
+            this.AddParam( "@RETURN_VALUE", DbType.Int32, 0, ParameterDirection.ReturnValue, null );
             this.AddParam( "@Application_Id", DbType.Int32, 0, ParameterDirection.Input, Application_Id );
             this.AddParam( "@Left_Build_Number", DbType.AnsiString, 10, ParameterDirection.Input, Left_Build_Number );
             this.AddParam( "@Right_Build_Number", DbType.AnsiString, 10, ParameterDirection.Input, Right_Build_Number );
         }
 
-        public void Execute()
+        /// <summary>
+        /// Returns the function's result, the order of the left number against the right.
+        /// </summary>
+        public int? Execute()
         {
             base.ExecuteNonQuery();
+            return base.GetParamVal<int?>( "@RETURN_VALUE" );
         }
 
     }

@@ -510,11 +510,11 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
 		{
 		}
 		/// <summary>
-		/// This call returns nothing to the caller: no result set or output parameter is read.
+		/// Returns the counts as the procedure selects them.
 		/// </summary>
-		public void Execute()
+		public DataTable Execute()
 		{
-			base.ExecuteNonQuery();
+			return base.ExecuteDataTable();
 		}
 	}
 	public class Security_RemoveNamedUser : WrappedStoredProcedure<StandardDataFactory>

@@ -1,13 +1,14 @@
 using System;
 using System.Data;
+using System.Linq;
 using Privobex.Data;
 using Privobex.Serialization;
 
 namespace Privobex.BuildMaster.Data.StoredProcedures
 {
     /// <summary>
-    /// Wraps the gadget lookup stored procedure. It runs as a non-query, so no rows are returned to
-    /// the caller.
+    /// Wraps the gadget lookup stored procedure; Execute returns the gadget, or null where there is
+    /// none.
     /// </summary>
     public class Dashboards_GetGadget : Privobex.Data.WrappedStoredProcedure<Privobex.BuildMaster.Data.StandardDataFactory>
     {
@@ -18,9 +19,9 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
 
         }
 
-        public void Execute()
+        public Tables.DashboardGadgets_Extended Execute()
         {
-            ExecuteNonQuery();
+            return ExecuteDataTable().AsStrongTyped<Privobex.BuildMaster.Data.Tables.DashboardGadgets_Extended>().FirstOrDefault();
         }
     }
 }

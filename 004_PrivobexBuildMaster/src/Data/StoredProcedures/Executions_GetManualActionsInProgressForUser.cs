@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using Privobex.Data;
 
@@ -14,12 +15,9 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
             this.AddParam("@Current_User_Groups_Csv", DbType.AnsiString, -1, ParameterDirection.Input, Current_User_Groups_Csv);
         }
 
-        /// <summary>
-        /// This runs as a non-query, so any rows the procedure selects are discarded.
-        /// </summary>
-        public void Execute()
+        public IEnumerable<Tables.ManualActionsInProgress_Extended> Execute()
         {
-            ExecuteNonQuery();
+            return this.ExecuteDataTable().AsStrongTyped<Tables.ManualActionsInProgress_Extended>();
         }
     }
 }

@@ -18,10 +18,9 @@ namespace Privobex.BuildMaster.Data.StoredProcedures
             this.AddParam("@Build_Number", DbType.AnsiString, 10, ParameterDirection.Input, (object)Build_Number);
         }
 
-        public void Execute()
+        public DataTable Execute()
         {
-            // Run as a non-query, so any rows the procedure returns are discarded.
-            this.ExecuteNonQuery();
+            return this.ExecuteDataTable();
         }
     }
 }
