@@ -182,7 +182,7 @@ namespace Privobex.Ssh.Libssh2
                 finally
                 {
                     // Runs even when a read fails, so the directory handle is released.
-                    NativeMethods.libssh2_sftp_close_handle(ptr);
+                    await this.session.InvokeAsync(() => NativeMethods.libssh2_sftp_close_handle(ptr), CancellationToken.None, this.sftp).ConfigureAwait(false);
                 }
             }
 
